@@ -1,0 +1,8 @@
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSubsolagem;
+
+public enum TelasSubsolagem
+{
+    TelaApresentacaoNavegacaoSubsolagem,
+    TelaApresentacaoConfiguracaoSubsolagem,
+    TelaApresentacaoOpcoesControlador
+}

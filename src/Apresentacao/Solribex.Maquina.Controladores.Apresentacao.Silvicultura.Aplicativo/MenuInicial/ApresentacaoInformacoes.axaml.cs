@@ -1,0 +1,16 @@
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial;
+
+
+public partial class ApresentacaoInformacoes : UserControl<ModeloApresentacaoInformacoes, Void, Void>
+{
+    public ApresentacaoInformacoes()
+    {
+        InitializeComponent();
+    }
+}

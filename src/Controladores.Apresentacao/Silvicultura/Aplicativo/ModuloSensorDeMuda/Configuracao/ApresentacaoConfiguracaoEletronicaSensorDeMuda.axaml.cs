@@ -1,0 +1,41 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using Avalonia.Markup.Xaml;
+using Avalonia.Input;
+using Avalonia.Media;
+using Avalonia.Threading;
+using Solribex.Apresentacao.Avalonia;
+using Solribex.Apresentacao.Avalonia.PopUp;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
+
+public partial class ApresentacaoConfiguracaoEletronicaSensorDeMuda : UserControl<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda, Void, Void>
+{
+    
+    #region Construtor
+    
+    public ApresentacaoConfiguracaoEletronicaSensorDeMuda()
+    {
+        InitializeComponent();
+        
+        ModeloApresentacao.ShowPopupSalvar = salvarPopUp.OpenDialogCommand;
+    }
+    
+    #endregion
+    
+    #region Metodos
+    
+    private void InputElement_OnTapped(object? sender, TappedEventArgs e)
+    {
+        ModeloApresentacao.ComandoVoltar.Execute(null);
+    }
+
+    
+    #endregion
+    
+}

@@ -1,0 +1,15 @@
+using Avalonia.Controls;
+
+using Solribex.Apresentacao.Avalonia.Preview;
+
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
+
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloNenhum;
+
+public partial class ApresentacaoSilviculturaNenhum : UserControl<ModeloApresentacaoConfiguracaoSilviculturaNenhum,SessaoDoDispositivo, Void>
+{
+    public ApresentacaoSilviculturaNenhum() => InitializeComponent();
+
+}

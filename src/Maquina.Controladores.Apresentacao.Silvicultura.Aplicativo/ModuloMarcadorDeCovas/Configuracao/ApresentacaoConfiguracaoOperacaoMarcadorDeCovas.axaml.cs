@@ -1,0 +1,24 @@
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+using Avalonia.Media;
+using Avalonia.Interactivity;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo;
+
+public class ApresentacaoConfiguracaoOperacaoMarcadorDeCovas : UserControl<ModeloApresentacaoConfiguracaoOperacaoMarcadorDeCovas, Void, Void>
+{
+    public ApresentacaoConfiguracaoOperacaoMarcadorDeCovas()
+    {
+        this.InitializeComponent();
+    }
+
+    public void InitializeComponent(bool loadXaml = true)
+    {
+        if(loadXaml == true)
+        {
+            AvaloniaXamlLoader.Load(this);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Media;
+using Avalonia.Media.Immutable;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Cadastro.Mapas.Avalonia;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao
+{
+    //[ModuloMarcaDeCovas] ApresentacaoConfiguracaoDadosMapaTrabalho
+    public partial class ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas : UserControl<
+            ModeloApresentacaoConfiguracaoMapaMarcadorDeCovas, Void, Void>
+    {   
+    
+        public ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)
+        {
+            base.OnAttachedToVisualTree(e);
+            MapaShapeMaquinaUiComponent.VistaAerea();
+        }
+        
+        private void ZoomIn_OnClick(object? sender, RoutedEventArgs e)
+        {
+            MapaShapeMaquinaUiComponent.ZoomIn();
+        }
+
+        private void ZoomOut_OnClick(object? sender, RoutedEventArgs e)
+        {
+            MapaShapeMaquinaUiComponent.ZoomOut();
+        }
+
+        private void VistaAerea_OnClick(object? sender, RoutedEventArgs e)
+        {
+            MapaShapeMaquinaUiComponent.VistaAerea();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Interactivity;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Apresentacao.Graficos.Avalonia;
+using Solribex.Maquina.Cadastro.Mapas.Avalonia;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
+
+public partial class ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado : UserControl<ModeloApresentacaoConfiguracaoMapaSensorDeMudaSimulado, Void, Void>
+{
+	public ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado()
+	{
+		InitializeComponent();
+	}
+
+	protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)
+	{
+		base.OnAttachedToVisualTree(e);
+		((MapaShapeSkia)MapaShapeMaquinaUiComponent).VistaAerea();
+	}
+
+	private void ZoomIn_OnClick(object sender, RoutedEventArgs e)
+	{
+		((MapaShapeSkia)MapaShapeMaquinaUiComponent).ZoomIn();
+	}
+
+	private void ZoomOut_OnClick(object sender, RoutedEventArgs e)
+	{
+		((MapaShapeSkia)MapaShapeMaquinaUiComponent).ZoomOut();
+	}
+
+	private void VistaAerea_OnClick(object sender, RoutedEventArgs e)
+	{
+		((MapaShapeSkia)MapaShapeMaquinaUiComponent).VistaAerea();
+	}
+}

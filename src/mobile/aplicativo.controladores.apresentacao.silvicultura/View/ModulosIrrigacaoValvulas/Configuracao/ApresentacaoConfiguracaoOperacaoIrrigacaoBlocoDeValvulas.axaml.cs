@@ -1,0 +1,12 @@
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+
+namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+
+public partial class ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas : UserControl<ModeloApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas, Void, Void>
+{
+    public ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas()
+    {
+        this.InitializeComponent();
+    }
+}
