@@ -1,9 +1,7 @@
 using Avalonia.Markup.Xaml;
 
 using Solribex.Apresentacao.Avalonia;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.Aplicativo;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.Operacao;
 
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Avn.Aplicativos.Silvicultura.Aplicativo

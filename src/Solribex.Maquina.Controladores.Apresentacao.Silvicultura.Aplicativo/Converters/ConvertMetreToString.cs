@@ -23,13 +23,13 @@ public class ConvertMetreToString : IValueConverter
     {
         if (value is null || value.GetType() != typeof(string) || string.IsNullOrEmpty((string)value))
         {
-            return 0;
+            return new Metre(0);
         }
 
         if (double.TryParse((string)value, out var result))
         {
             return new Metre(result);
         }
-        return 0;
+        return new Metre(0);
     }
 }

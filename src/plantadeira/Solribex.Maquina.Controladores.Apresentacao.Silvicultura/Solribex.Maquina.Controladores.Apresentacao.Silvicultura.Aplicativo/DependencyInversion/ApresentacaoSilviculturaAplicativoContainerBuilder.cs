@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
+// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
+// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
+// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.DependencyInversion
@@ -27,43 +27,43 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
 
         private static IEnumerable<ContainerRegistration> GetRegistrations()
         {
-            yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
 
-            yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
  
-            yield return CreateSingleton<ApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoRelatorioMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioMarcadorDeCovas>().WithAbstractions();
 
-            yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
 
-            yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
 
             yield return CreateSingleton<ApresentacaoTelaInicialSilvicultura>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
-            yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
+            // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
 
 
         }

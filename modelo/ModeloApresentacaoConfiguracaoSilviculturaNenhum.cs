@@ -1,0 +1,5 @@
+namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
+
+public class ModeloApresentacaoConfiguracaoSilviculturaNenhum
+{
+}

@@ -1,0 +1,39 @@
+// Stand-in for the machine's devices (implement controller and GPS receiver). It replays the readings file
+// at the readings' own time stamps and obeys the program's commands; it computes nothing for the program.
+using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.Navegable;
+using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.State;
+
+namespace Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos;
+
+public sealed class DispositivoMaquina
+{
+    private readonly TimeProvider relogio;
+    private long? inicio;
+
+    public DispositivoMaquina(string? arquivoLeituras, TimeProvider relogio)
+    {
+        this.relogio = relogio;
+        Leituras = arquivoLeituras is not null && File.Exists(arquivoLeituras)
+            ? File.ReadLines(arquivoLeituras).Where(l => l.Trim().Length > 0).Select(Leitura.Ler).ToList()
+            : new List<Leitura> { new(0, 0, new Posicao(0, 0), true, 0, 0) };
+    }
+
+    public IReadOnlyList<Leitura> Leituras { get; }
+
+    public EstadoDispositivo Estado { get; } = new();
+
+    /// <summary>Time since the replay started (zero before).</summary>
+    public TimeSpan Decorrido => inicio is null ? TimeSpan.Zero : relogio.GetElapsedTime(inicio.Value);
+
+    /// <summary>Starts the replay; later calls change nothing.</summary>
+    public void Iniciar() => inicio ??= relogio.GetTimestamp();
+
+    /// <summary>The readings given up to now.</summary>
+    public IEnumerable<Leitura> LeiturasAte(TimeSpan momento) => Leituras.TakeWhile(l => l.Segundos <= momento.TotalSeconds);
+
+    public void LigarImplemento(bool ligado) => Estado.ImplementoLigado = ligado;
+
+    public void AcionarValvula(int valvula, TimeSpan duracao) => Estado.Acionar(new AcionamentoValvula(valvula, Decorrido, duracao));
+
+    public void MarcarCova() => Estado.CovasMarcadas++;
+}
