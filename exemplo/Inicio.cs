@@ -39,8 +39,7 @@ public static class Inicio
 
     public static void MostrarTelaInicial(IServiceProvider container, ContentControl janela)
     {
-        var navegador = container.GetRequiredService<Navegador>();
-        navegador.Hospedeiro = janela;
-        navegador.Navegar<ModeloApresentacaoTelaInicialSilvicultura>();
+        container.GetRequiredService<Navegador>().Hospedeiro = janela;
+        container.GetRequiredService<INavegador>().Navegar<ModeloApresentacaoTelaInicialSilvicultura>();
     }
 }

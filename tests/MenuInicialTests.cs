@@ -1,7 +1,12 @@
+using System.Globalization;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
 using Avalonia.VisualTree;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
 using Xunit;
 
 namespace Solribex.Silvicultura.Tests;
@@ -17,12 +22,16 @@ public class MenuInicialTests
         var textos = tela.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
         Assert.Contains("Ana Souza", textos);
         Assert.Contains("Trator 7", textos);
-        Assert.True(tela.ModeloApresentacao.OperacaoHabilitada);
 
-        // their screens are not in the build yet
         var modelo = tela.ModeloApresentacao;
-        Assert.All(new[] { modelo.ComandoGerenciar, modelo.ComandoNavegar, modelo.ComandoInstalar, modelo.ComandoConfigurar },
-            comando => Assert.False(comando.CanExecute(null)));
+        sistema.Executar(modelo.ComandoGerenciar);
+        Assert.IsType<ApresentacaoInformacoes>(sistema.TelaAtual);
+        sistema.Voltar();
+        sistema.Executar(modelo.ComandoInstalar);
+        Assert.IsType<ApresentacaoOpcoesControlador>(sistema.TelaAtual);
+        sistema.Voltar();
+        sistema.Executar(modelo.ComandoConfigurar);
+        Assert.IsType<ApresentacaoTelaSelecaoInstalacaoSilvicultura>(sistema.TelaAtual);
     }
 
     [AvaloniaFact]
@@ -34,5 +43,76 @@ public class MenuInicialTests
         Assert.False(modelo.OperacaoHabilitada);
         Assert.False(modelo.ComandoNavegar.CanExecute(null));
         Assert.False(modelo.ComandoInstalar.CanExecute(null));
+    }
+
+    [AvaloniaFact]
+    public void EscolherOImplementoAbreSeuModuloQuePassaASerOEmUso()
+    {
+        using var sistema = new Sistema();
+        var inicial = sistema.Obter<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial.ModeloApresentacaoTelaInicialSilvicultura>();
+        sistema.Executar(inicial.ComandoInstalar);
+        var escolha = Assert.IsType<ApresentacaoOpcoesControlador>(sistema.TelaAtual).ModeloApresentacao;
+
+        sistema.Executar(escolha.ComandoConfiguracao0);
+
+        Assert.IsType<ApresentacaoSilviculturaSensorDeMuda>(sistema.TelaAtual);
+        sistema.Voltar();
+        sistema.Voltar();
+        sistema.Executar(inicial.ComandoNavegar);
+        Assert.IsType<ApresentacaoSilviculturaSensorDeMuda>(sistema.TelaAtual);
+    }
+
+    [AvaloniaFact]
+    public void OIdiomaDoDispositivoDaACulturaDaEscolhaDoImplemento()
+    {
+        try
+        {
+            using var sistema = new Sistema(idioma: "Ingles");
+            sistema.Executar(sistema.Obter<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial.ModeloApresentacaoTelaInicialSilvicultura>().ComandoInstalar);
+
+            Assert.Equal("en-US", CultureInfo.DefaultThreadCurrentCulture?.Name);
+        }
+        finally
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = null;
+        }
+    }
+
+    [AvaloniaFact]
+    public void ConfiguracaoSilviculturaLevaAEletronicaEAosDadosDoTrabalhoDoImplemento()
+    {
+        using var sistema = new Sistema();
+        var escolha = sistema.Obter<ModeloApresentacaoOpcoesControlador>();
+        sistema.Navegador.Navegar<ModeloApresentacaoOpcoesControlador>();
+        sistema.Executar(escolha.ComandoConfiguracao0);
+        sistema.Voltar();
+        sistema.Voltar();
+
+        sistema.Executar(Assert.IsType<ApresentacaoTelaInicialSilvicultura>(sistema.TelaAtual).ModeloApresentacao.ComandoConfigurar);
+        var instalacao = Assert.IsType<ApresentacaoTelaSelecaoInstalacaoSilvicultura>(sistema.TelaAtual).ModeloApresentacao;
+        sistema.Executar(instalacao.ComandoConfiguracao);
+        Assert.IsType<ApresentacaoConfiguracaoEletronicaSensorDeMuda>(sistema.TelaAtual);
+        sistema.Voltar();
+
+        sistema.Executar(instalacao.ComandoDadosTrabalho);
+        var dados = Assert.IsType<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>(sistema.TelaAtual).ModeloApresentacao;
+        sistema.Executar(dados.ComandoAlarmes);
+        Assert.IsType<ApresentacaoRelatorioSensorDeMuda>(sistema.TelaAtual);
+        sistema.Voltar();
+        sistema.Executar(dados.ComandoIndicadores);
+        Assert.IsType<ApresentacaoConfiguracaoOperacaoSensorDeMuda>(sistema.TelaAtual);
+        sistema.Voltar();
+        sistema.Executar(dados.ComandoMapas);
+        Assert.IsType<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>(sistema.TelaAtual);
+    }
+
+    [AvaloniaFact]
+    public void SemImplementoEmUsoNaoHaEletronicaNemMapa()
+    {
+        using var sistema = new Sistema();
+        sistema.Executar(Assert.IsType<ApresentacaoTelaInicialSilvicultura>(sistema.TelaAtual).ModeloApresentacao.ComandoConfigurar);
+
+        Assert.False(Assert.IsType<ApresentacaoTelaSelecaoInstalacaoSilvicultura>(sistema.TelaAtual).ModeloApresentacao.ComandoConfiguracao.CanExecute(null));
+        Assert.False(sistema.Obter<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial.ModeloApresentacaoInformacoes>().InformacaoGpsCommand.CanExecute(null));
     }
 }

@@ -1,8 +1,10 @@
 using Avalonia.Controls;
 using Avalonia.Threading;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Time.Testing;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Exemplo;
+using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 
 namespace Solribex.Silvicultura.Tests;
 
@@ -11,10 +13,20 @@ namespace Solribex.Silvicultura.Tests;
 /// </summary>
 public sealed class Sistema : IDisposable
 {
-    public Sistema(string? leituras = null, string operador = "Ana Souza", string maquina = "Trator 7", string? idioma = null)
+    private readonly bool propria;
+
+    /// <param name="leituras">lines of the device readings file, as the device stand-in replays them</param>
+    public Sistema(string[]? leituras = null, string operador = "Ana Souza", string maquina = "Trator 7", string? idioma = null,
+        string? pasta = null)
     {
-        Pasta = Directory.CreateTempSubdirectory("silvicultura").FullName;
-        Container = Inicio.ConstruirContainer(new Configuracoes(leituras, Pasta, operador, maquina, idioma));
+        propria = pasta is null;
+        Pasta = pasta ?? Directory.CreateTempSubdirectory("silvicultura").FullName;
+        var arquivo = Path.Combine(Pasta, "leituras.txt");
+        if (leituras is not null)
+        {
+            File.WriteAllLines(arquivo, leituras);
+        }
+        Container = Inicio.ConstruirContainer(new Configuracoes(arquivo, Pasta, operador, maquina, idioma), Relogio);
         Janela = new Window { Width = 1280, Height = 800 };
         Inicio.MostrarTelaInicial(Container, Janela);
         Janela.Show();
@@ -22,6 +34,8 @@ public sealed class Sistema : IDisposable
     }
 
     public string Pasta { get; }
+
+    public FakeTimeProvider Relogio { get; } = new(new DateTimeOffset(2026, 3, 2, 7, 0, 0, TimeSpan.Zero));
 
     public ServiceProvider Container { get; }
 
@@ -32,6 +46,30 @@ public sealed class Sistema : IDisposable
     public Control? TelaAtual => Navegador.TelaAtual;
 
     public T Obter<T>() where T : notnull => Container.GetRequiredService<T>();
+
+    /// <summary>Presses a button: the command must be able to run</summary>
+    public void Executar(System.Windows.Input.ICommand comando)
+    {
+        Xunit.Assert.True(comando.CanExecute(null));
+        comando.Execute(null);
+        Processar();
+    }
+
+    /// <summary>Lets the time pass, in the monitor's steps</summary>
+    public void Avancar(double segundos)
+    {
+        for (var passo = TimeSpan.Zero; passo < TimeSpan.FromSeconds(segundos); passo += MonitorDispositivos.Intervalo)
+        {
+            Relogio.Advance(MonitorDispositivos.Intervalo);
+        }
+        Processar();
+    }
+
+    public void Voltar()
+    {
+        Navegador.Voltar();
+        Processar();
+    }
 
     /// <summary>Lets the screen load and lay out, as it would between two touches</summary>
     public void Processar()
@@ -45,6 +83,9 @@ public sealed class Sistema : IDisposable
     {
         Janela.Close();
         Container.Dispose();
-        Directory.Delete(Pasta, true);
+        if (propria)
+        {
+            Directory.Delete(Pasta, true);
+        }
     }
 }

@@ -2,6 +2,8 @@ using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
 
@@ -20,5 +22,20 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloAplicacaoControladorSilviculturaSensorDeMuda>().WithAbstractions();
 
         yield return CreateSingleton<ModeloApresentacaoTelaInicialSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoInformacoes>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<MenuInicial.ModeloApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoOpcoesControlador>().WithAbstractions();
+
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
     }
 }

@@ -24,8 +24,8 @@ public partial class ModeloApresentacaoTelaInicialSilvicultura : ObservableObjec
         this.sessao = sessao;
         ComandoGerenciar = new RelayCommand(() => navegador.Navegar<ModeloApresentacaoInformacoes>(),
             () => navegador.PodeNavegar<ModeloApresentacaoInformacoes>());
-        ComandoNavegar = new RelayCommand(() => Modulos.Navegar(navegador, sessao),
-            () => OperacaoHabilitada && Modulos.PodeNavegar(navegador, sessao));
+        ComandoNavegar = new RelayCommand(() => navegador.AbrirModulo(sessao, sessao.TipoControlador),
+            () => OperacaoHabilitada && navegador.PodeAbrir(Implementos.Do(sessao.TipoControlador).Modulo));
         ComandoInstalar = new RelayCommand(() => navegador.Navegar<ModeloApresentacaoOpcoesControlador>(),
             () => OperacaoHabilitada && navegador.PodeNavegar<ModeloApresentacaoOpcoesControlador>());
         ComandoConfigurar = new RelayCommand(

@@ -10,15 +10,15 @@ namespace Solribex.Apresentacao.Avalonia.Inputs;
 
 /// <summary>
 /// Builds a description above a framed TextBox and keeps them in step with the owner's V* properties (found by name,
-/// so each control declares only its own). With a value property, typed text that parses is written to it
+/// so each control declares only its own). Typed text that parses is written to the value property
 /// (SetCurrentValue, so TwoWay bindings stay), invalid text leaves it unchanged, and a new value is shown as text.
 /// With <c>Corrigir</c> set, leaving the box rewrites the text from the value.
 /// </summary>
 internal sealed class CampoDeTexto
 {
     private readonly Control dono;
-    private readonly AvaloniaProperty? valor;
-    private readonly Func<string, (bool Ok, object? Valor)>? ler;
+    private readonly AvaloniaProperty valor;
+    private readonly Func<string, (bool Ok, object? Valor)> ler;
     private readonly TextBlock descricao = new() { TextWrapping = TextWrapping.Wrap };
     private readonly Border moldura = new();
     private readonly TextBox texto = new()
@@ -64,7 +64,7 @@ internal sealed class CampoDeTexto
 
     private void Ler()
     {
-        if (mostrando || valor is null || ler is null) return;
+        if (mostrando) return;
         var (ok, lido) = ler(texto.Text ?? "");
         if (!ok) return;
         escrevendo = true;
@@ -74,7 +74,6 @@ internal sealed class CampoDeTexto
 
     private void Mostrar()
     {
-        if (valor is null) return;
         var atual = dono.GetValue(valor);
         var novo = atual is IFormattable f ? f.ToString(null, CultureInfo.CurrentCulture) : atual?.ToString() ?? "";
         if (novo == texto.Text) return;

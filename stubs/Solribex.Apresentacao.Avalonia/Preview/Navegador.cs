@@ -11,9 +11,16 @@ public interface INavegador
 {
     Control? TelaAtual { get; }
 
-    bool PodeNavegar<TModeloApresentacao>() where TModeloApresentacao : class;
+    bool PodeNavegar<TModeloApresentacao>() where TModeloApresentacao : class => PodeNavegar(typeof(TModeloApresentacao));
 
-    void Navegar<TModeloApresentacao>(object? parametro = null) where TModeloApresentacao : class;
+    void Navegar<TModeloApresentacao>(object? parametro = null) where TModeloApresentacao : class =>
+        Navegar(typeof(TModeloApresentacao), parametro);
+
+    /// <summary>Whether a screen whose model is of that type is registered</summary>
+    bool PodeNavegar(Type modeloApresentacao);
+
+    /// <summary>Shows the registered screen whose model is of that type and hands the parameter to its model</summary>
+    void Navegar(Type modeloApresentacao, object? parametro = null);
 
     Task Voltar();
 }
@@ -33,12 +40,12 @@ public class Navegador : INavegador
 
     public Control? TelaAtual { get; private set; }
 
-    public bool PodeNavegar<TModeloApresentacao>() where TModeloApresentacao : class =>
-        servicos.GetRequiredService<IServiceProviderIsService>().IsService(typeof(IApresentacao<TModeloApresentacao>));
+    public bool PodeNavegar(Type modeloApresentacao) =>
+        servicos.GetRequiredService<IServiceProviderIsService>().IsService(typeof(IApresentacao<>).MakeGenericType(modeloApresentacao));
 
-    public void Navegar<TModeloApresentacao>(object? parametro = null) where TModeloApresentacao : class
+    public void Navegar(Type modeloApresentacao, object? parametro = null)
     {
-        var tela = (Control)servicos.GetRequiredService<IApresentacao<TModeloApresentacao>>();
+        var tela = (Control)servicos.GetRequiredService(typeof(IApresentacao<>).MakeGenericType(modeloApresentacao));
         if (TelaAtual is not null && TelaAtual != tela)
         {
             anteriores.Push(TelaAtual);

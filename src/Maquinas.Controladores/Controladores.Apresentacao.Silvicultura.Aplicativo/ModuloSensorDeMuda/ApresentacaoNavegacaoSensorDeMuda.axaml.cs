@@ -6,7 +6,6 @@ using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.BasicNotification;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorUnidade;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloSilvicultura.Alarmes;
 using Avalonia.Input;
 
@@ -99,7 +98,7 @@ public partial class ApresentacaoNavegacaoSensorDeMuda : UserControl<ModuloApres
     }
     private void Configuracao_OnTapped(object sender, TappedEventArgs e)
     {
-        ModeloApresentacao.ComandoConfigurar.Execute(null);
+        ShowScreenAction?.Invoke(TelasSensorDeMuda.TelaApresentacaoConfiguracaoSensorDeMuda);
         ExpanderSupEsquerdo.IsExpanded = false;
     }
     

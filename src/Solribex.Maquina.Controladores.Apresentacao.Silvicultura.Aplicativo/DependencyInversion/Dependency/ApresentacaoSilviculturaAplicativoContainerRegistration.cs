@@ -5,7 +5,7 @@ using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Modulo
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
-// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 
@@ -19,7 +19,7 @@ public class ApresentacaoSilviculturaAplicativoContainerRegistration : Immutable
     private static IEnumerable<ContainerRegistration> GetRegistrations()
     {
 
-        // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
 
         #region Módulo Irrigação Bloco de Válvulas
         // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
@@ -42,13 +42,14 @@ public class ApresentacaoSilviculturaAplicativoContainerRegistration : Immutable
         #endregion
 
         #region Módulo Sensor de Muda
-        // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
         #endregion
 
         #region Módulo Sensor de Muda Simulado
@@ -67,8 +68,11 @@ public class ApresentacaoSilviculturaAplicativoContainerRegistration : Immutable
 
 
         yield return CreateSingleton<ApresentacaoTelaInicialSilvicultura>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoInformacoes>().WithAbstractions();
+        yield return CreateSingleton<MenuInicial.ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoOpcoesControlador>().WithAbstractions();
 
 
         #endregion

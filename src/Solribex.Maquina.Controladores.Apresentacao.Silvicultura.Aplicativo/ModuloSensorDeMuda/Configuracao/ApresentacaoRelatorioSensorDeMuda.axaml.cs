@@ -16,12 +16,9 @@ using Avalonia.Media;
 using Avalonia.Media.Imaging;
 using Avalonia.Styling;
 
-using Solribex.Presentation.View;
-using Solribex.Presentation.Model;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
-using Solribex.Maquina.Controladores.Aplicativos.Mensagens;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao {
   public partial class ApresentacaoRelatorioSensorDeMuda : UserControl<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda,Void,Void>{

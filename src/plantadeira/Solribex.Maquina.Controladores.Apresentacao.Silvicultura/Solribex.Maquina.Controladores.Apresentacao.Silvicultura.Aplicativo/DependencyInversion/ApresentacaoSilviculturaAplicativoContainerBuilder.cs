@@ -6,7 +6,7 @@ using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Modulo
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
-// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
@@ -27,7 +27,7 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
 
         private static IEnumerable<ContainerRegistration> GetRegistrations()
         {
-            // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
 
             // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
             // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
@@ -45,13 +45,14 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
             // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
             // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioMarcadorDeCovas>().WithAbstractions();
 
-            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoOpcoesSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoRelatorioSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMuda>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
 
             // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
             // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
@@ -62,8 +63,11 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
             // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
 
             yield return CreateSingleton<ApresentacaoTelaInicialSilvicultura>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoInformacoes>().WithAbstractions();
+            yield return CreateSingleton<MenuInicial.ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoOpcoesControlador>().WithAbstractions();
 
 
         }

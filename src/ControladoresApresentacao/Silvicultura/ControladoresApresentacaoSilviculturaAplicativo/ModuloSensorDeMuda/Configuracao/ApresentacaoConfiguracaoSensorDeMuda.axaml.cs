@@ -20,6 +20,6 @@ public class ApresentacaoConfiguracaoSensorDeMuda : UserControl<ModeloApresentac
     public void InitializeComponent(bool loadXaml = true)
     {
         if (loadXaml)
-            global::Avalonia.Markup.Xaml.XamlLoader.Load(this);
+            global::Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load(this);
     }
 }
