@@ -62,4 +62,83 @@ public class ModuloSensorDeMudaTests
         Assert.Contains("00:00:04", textos);
         Assert.Contains("00:00:06", textos);
     }
+
+    [AvaloniaFact]
+    public void APerdaDeGpsAvisaNaTelaEFicaNosAlarmesDoRelatorio()
+    {
+        using var sistema = new Sistema(Leituras);
+        AbrirModulo(sistema);
+
+        sistema.Avancar(6);
+
+        Assert.Single(sistema.Janela.GetVisualDescendants().OfType<Avalonia.Controls.Notifications.NotificationCard>());
+        sistema.Navegador.Navegar<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>();
+        sistema.Processar();
+        var relatorio = Assert.IsType<ApresentacaoRelatorioSensorDeMuda>(sistema.TelaAtual).ModeloApresentacao;
+        Assert.Equal(FabricaIdentidadeAlarmeSilvicultura.PerdaSinalGPS.Descricao, Assert.Single(relatorio.Alarmes).Tipo);
+        Assert.Equal(100f / 6, relatorio.PercentualParado!.Value.Value, 3);
+        Assert.Equal(500f / 6, relatorio.PercentualEmTranslado!.Value.Value, 3);
+        Assert.Equal(0f, relatorio.PercentualTrabalhado!.Value.Value);
+        Assert.Equal(5f, relatorio.Relatorio!.Resumo.SegundosEmTranslado);
+    }
+
+    [AvaloniaFact]
+    public void AsConfiguracoesSalvasVoltamNoProximoInicio()
+    {
+        var pasta = Directory.CreateTempSubdirectory("silvicultura").FullName;
+        using (var sistema = new Sistema(pasta: pasta))
+        {
+            var configuracao = sistema.Obter<ApresentacaoConfiguracaoSensorDeMuda>();
+            sistema.Janela.Content = configuracao;
+            sistema.Processar();
+            Digitar(configuracao, "Largura do Trabalho (m)", "4");
+            Digitar(configuracao, "GPS até Sensor - Distancia Eixo X (m)", "2");
+            sistema.Executar(configuracao.ModeloApresentacao.ComandoSalvar);
+
+            sistema.Navegador.Navegar<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>();
+            sistema.Processar();
+            var eletronica = Assert.IsType<ApresentacaoConfiguracaoEletronicaSensorDeMuda>(sistema.TelaAtual).ModeloApresentacao;
+            eletronica.Configuracao.DistanciaGpsMarcadorX = 1.5f;
+            eletronica.Configuracao.Invertido = true;
+            sistema.Executar(eletronica.ComandoSalvar);
+            Assert.Contains(sistema.TelaAtual!.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "Sucesso!");
+        }
+
+        using (var sistema = new Sistema(pasta: pasta))
+        {
+            var parametros = sistema.Obter<ModeloApresentacaoConfiguracaoSensorDeMuda>();
+            Assert.Equal(4, parametros.LarguraDoTrabalho.Value);
+            Assert.Equal(2, parametros.DistanciaGpsSensorEixoX.Value);
+            var eletronica = sistema.Obter<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().Configuracao;
+            Assert.Equal(1.5f, eletronica.DistanciaGpsMarcadorX);
+            Assert.True(eletronica.Invertido);
+        }
+        Directory.Delete(pasta, true);
+    }
+
+    [AvaloniaFact]
+    public void UmValorQueNaoEUmNumeroViraZero()
+    {
+        using var sistema = new Sistema();
+        var configuracao = sistema.Obter<ApresentacaoConfiguracaoSensorDeMuda>();
+        sistema.Janela.Content = configuracao;
+        sistema.Processar();
+
+        Digitar(configuracao, "Largura do Trabalho (m)", "abc");
+
+        Assert.Equal(0, configuracao.ModeloApresentacao.LarguraDoTrabalho.Value);
+    }
+
+    [AvaloniaFact]
+    public void SemArquivoDeLeiturasAMaquinaEstaParadaComGps()
+    {
+        using var sistema = new Sistema();
+        var operacao = AbrirModulo(sistema).ModeloAplicacaoControladorSilviculturaSensorDeMuda;
+
+        sistema.Avancar(3);
+
+        Assert.Equal(3f, operacao.DadosOperacao.TempoParado);
+        Assert.Equal(0, operacao.Controlador.Estado.Velocidade!.Value.Value);
+        Assert.Empty(operacao.Alarmes);
+    }
 }

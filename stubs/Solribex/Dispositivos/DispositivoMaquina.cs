@@ -8,17 +8,16 @@ namespace Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos;
 public sealed class DispositivoMaquina
 {
     private readonly TimeProvider relogio;
+    private readonly List<Leitura>? leituras;
     private long? inicio;
 
     public DispositivoMaquina(string? arquivoLeituras, TimeProvider relogio)
     {
         this.relogio = relogio;
-        Leituras = arquivoLeituras is not null && File.Exists(arquivoLeituras)
+        leituras = arquivoLeituras is not null && File.Exists(arquivoLeituras)
             ? File.ReadLines(arquivoLeituras).Where(l => l.Trim().Length > 0).Select(Leitura.Ler).ToList()
-            : new List<Leitura> { new(0, 0, new Posicao(0, 0), true, 0, 0) };
+            : null;
     }
-
-    public IReadOnlyList<Leitura> Leituras { get; }
 
     public EstadoDispositivo Estado { get; } = new();
 
@@ -28,8 +27,9 @@ public sealed class DispositivoMaquina
     /// <summary>Starts the replay; later calls change nothing.</summary>
     public void Iniciar() => inicio ??= relogio.GetTimestamp();
 
-    /// <summary>The readings given up to now.</summary>
-    public IEnumerable<Leitura> LeiturasAte(TimeSpan momento) => Leituras.TakeWhile(l => l.Segundos <= momento.TotalSeconds);
+    /// <summary>The readings given up to now; without a file, a stopped machine with GPS, once a second.</summary>
+    public IEnumerable<Leitura> LeiturasAte(TimeSpan momento) => leituras?.TakeWhile(l => l.Segundos <= momento.TotalSeconds)
+        ?? Enumerable.Range(0, (int)momento.TotalSeconds + 1).Select(s => new Leitura(s, 0, new Posicao(0, 0), true, 0, 0));
 
     public void LigarImplemento(bool ligado) => Estado.ImplementoLigado = ligado;
 
