@@ -141,4 +141,20 @@ public class ModuloSensorDeMudaTests
         Assert.Equal(0, operacao.Controlador.Estado.Velocidade!.Value.Value);
         Assert.Empty(operacao.Alarmes);
     }
+
+    [AvaloniaFact]
+    public void OMenuDeVistasSeFechaSozinhoSemToque()
+    {
+        using var sistema = new Sistema();
+        var navegacao = AbrirModulo(sistema);
+
+        navegacao.MenuVistaExpandido = true;
+        sistema.Avancar(4);
+        navegacao.RestarStopWatchOcultarMenu();
+        sistema.Avancar(4);
+        Assert.True(navegacao.MenuVistaExpandido);
+        sistema.Avancar(1);
+
+        Assert.False(navegacao.MenuVistaExpandido);
+    }
 }
