@@ -1,4 +1,6 @@
 using Avalonia.Controls;
+using Avalonia.Headless;
+using Avalonia;
 using Avalonia.Threading;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Time.Testing;
@@ -62,6 +64,15 @@ public sealed class Sistema : IDisposable
         {
             Relogio.Advance(MonitorDispositivos.Intervalo);
         }
+        Processar();
+    }
+
+    /// <summary>Touches a control at its centre, as a finger would</summary>
+    public void Tocar(Control controle)
+    {
+        var ponto = controle.TranslatePoint(new Avalonia.Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), Janela)!.Value;
+        Janela.MouseDown(ponto, Avalonia.Input.MouseButton.Left);
+        Janela.MouseUp(ponto, Avalonia.Input.MouseButton.Left);
         Processar();
     }
 

@@ -2,8 +2,10 @@ using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloNenhum;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSubsolagem;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
 
@@ -37,5 +39,10 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
+
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoSilviculturaNenhum>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoNenhum>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaSubsolagem>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoSubsolagem>().WithAbstractions();
     }
 }

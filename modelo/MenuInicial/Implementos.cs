@@ -1,6 +1,7 @@
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSubsolagem;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 
@@ -9,7 +10,7 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicul
 /// <summary>
 /// As telas de cada implemento: a de módulo, a eletrônica e as de relatório, operação e mapa
 /// </summary>
-public sealed record TelasDoImplemento(Type Modulo, Type? Eletronica = null, Type? Relatorio = null, Type? Operacao = null, Type? Mapa = null);
+public sealed record TelasDoImplemento(Type? Modulo, Type? Eletronica = null, Type? Relatorio = null, Type? Operacao = null, Type? Mapa = null);
 
 public static class Implementos
 {
@@ -20,6 +21,7 @@ public static class Implementos
         [IdentidadeTipoControlador.SensorDeMuda] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMuda)),
+        [IdentidadeTipoControlador.Subsolagem] = new(typeof(ModeloApresentacaoSilviculturaSubsolagem)),
     };
 
     /// <summary>O relatório de um trabalho (Informações › Relatório)</summary>
@@ -27,7 +29,7 @@ public static class Implementos
 
     /// <summary>As telas do implemento; sem implemento, a tela Nenhum</summary>
     public static TelasDoImplemento Do(IdentidadeTipoControlador? tipo) =>
-        tipo is not null && Telas.TryGetValue(tipo, out var telas) ? telas : Nenhum;
+        tipo is null ? Nenhum : Telas.GetValueOrDefault(tipo, new TelasDoImplemento(null));
 
     public static bool PodeAbrir(this INavegador navegador, Type? modeloApresentacao) =>
         modeloApresentacao is not null && navegador.PodeNavegar(modeloApresentacao);
@@ -36,6 +38,6 @@ public static class Implementos
     public static void AbrirModulo(this INavegador navegador, SessaoDoDispositivo sessao, IdentidadeTipoControlador? tipo)
     {
         sessao.TipoControlador = tipo;
-        navegador.Navegar(Do(tipo).Modulo, sessao);
+        navegador.Navegar(Do(tipo).Modulo!, sessao);
     }
 }

@@ -16,12 +16,10 @@ using Solribex.Apresentacao.Graficos.Avalonia;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloSilvicultura.Alarmes;
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloSilvicultura.Sensores;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia.MapaSkia;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloNenhum;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.Navegable;
 using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.State;
-using Solribex.Maquina.Mensagens.ModuloOperacao.ApontamentosAlarme.Dados;
 
 #endregion
 

@@ -65,6 +65,10 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
             yield return CreateSingleton<ApresentacaoTelaInicialSilvicultura>().WithAbstractions();
             yield return CreateSingleton<ApresentacaoTelaSelecaoInstalacaoSilvicultura>().WithAbstractions();
             yield return CreateSingleton<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>().WithAbstractions();
+            yield return CreateSingleton<ModuloNenhum.ApresentacaoSilviculturaNenhum>().WithAbstractions();
+            yield return CreateSingleton<ModuloNenhum.ApresentacaoNavegacaoNenhum>().WithAbstractions();
+            yield return CreateSingleton<ModuloSubsolagem.ApresentacaoSilviculturaSubsolagem>().WithAbstractions();
+            yield return CreateSingleton<ModuloSubsolagem.ApresentacaoNavegacaoSubsolagem>().WithAbstractions();
             yield return CreateSingleton<ApresentacaoInformacoes>().WithAbstractions();
             yield return CreateSingleton<MenuInicial.ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
             yield return CreateSingleton<ApresentacaoOpcoesControlador>().WithAbstractions();

@@ -10,6 +10,10 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Mo
 
 public partial class ApresentacaoSilviculturaNenhum : UserControl<ModeloApresentacaoConfiguracaoSilviculturaNenhum,SessaoDoDispositivo, Void>
 {
-    public ApresentacaoSilviculturaNenhum() => InitializeComponent();
+    public ApresentacaoSilviculturaNenhum(ApresentacaoNavegacaoNenhum apresentacaoNavegacaoNenhum)
+    {
+        InitializeComponent();
+        ModeloApresentacao.MonitorInicializado += (_, _) => ScreenShown.Content = apresentacaoNavegacaoNenhum;
+    }
 
 }
