@@ -4,6 +4,8 @@ using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
 
@@ -37,5 +39,14 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
+
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.ModeloApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.Configuracao.ModeloApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMudaSimulado>().WithAbstractions();
     }
 }

@@ -1,6 +1,8 @@
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 
@@ -20,6 +22,9 @@ public static class Implementos
         [IdentidadeTipoControlador.SensorDeMuda] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMuda)),
+        [IdentidadeTipoControlador.SensorDeMudaSimulado] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMudaSimulado), null,
+            typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado), typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado),
+            typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMudaSimulado)),
     };
 
     /// <summary>O relatório de um trabalho (Informações › Relatório)</summary>

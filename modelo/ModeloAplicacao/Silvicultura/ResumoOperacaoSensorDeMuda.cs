@@ -21,6 +21,7 @@ public partial class ResumoOperacaoSensorDeMuda : ObservableObject
     {
         this.modelo = modelo;
         modelo.PropertyChanged += (_, _) => OnPropertyChanged(string.Empty);
+        modelo.DadosOperacao.PropertyChanged += (_, _) => OnPropertyChanged(string.Empty);
     }
 
     public RegistroOperacao Operacao => new(new InicioOperacao(modelo.Inicio));

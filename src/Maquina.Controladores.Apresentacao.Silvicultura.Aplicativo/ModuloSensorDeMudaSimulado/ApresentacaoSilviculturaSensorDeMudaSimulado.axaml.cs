@@ -8,9 +8,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
 using Solribex.Maquina.Controladores.Mensagens;
-using Solribex.Maquina.Controladores.Mensagens.DispositivosDeControle.Dados;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
-using Solribex.Maquina.Controladores.Modelos;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;

@@ -13,7 +13,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura
 // ainda fora: using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
 // ainda fora: using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
-// ainda fora: using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
 using static System.Linq.Queryable;
 using static System.String;
 using static Avalonia.Controls.NameScopeExtensions;

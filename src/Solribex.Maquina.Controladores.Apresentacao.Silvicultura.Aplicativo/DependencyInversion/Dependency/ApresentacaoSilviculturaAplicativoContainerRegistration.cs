@@ -7,7 +7,7 @@ using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Modulo
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;
-// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.DependencyInversion;
 
@@ -53,13 +53,14 @@ public class ApresentacaoSilviculturaAplicativoContainerRegistration : Immutable
         #endregion
 
         #region Módulo Sensor de Muda Simulado
-        // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado>().WithAbstractions();
-        // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.ApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.Configuracao.ApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
 
 
         #endregion

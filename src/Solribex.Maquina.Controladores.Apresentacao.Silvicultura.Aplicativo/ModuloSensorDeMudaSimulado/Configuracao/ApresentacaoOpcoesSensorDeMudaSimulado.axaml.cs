@@ -14,7 +14,6 @@ using System.CodeDom.Compiler;
 using Avalonia.Markup.Xaml;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
-using Solribex.Maquina.Controladores.ModeloApresentacao.AbaAcoesRapidas;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
 
@@ -22,7 +21,7 @@ namespace  Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.M
 
 public partial class ApresentacaoOpcoesSensorDeMudaSimulado : UserControl<ModeloApresentacaoOpcoesSensorDeMudaSimulado, Void, Void>
 {
-     private readonly ApresentacaoConfiguracaoSensorDeMudaSimulado
+     private readonly ModuloSensorDeMudaSimulado.ApresentacaoConfiguracaoSensorDeMudaSimulado
         apresentacaoConfiguracaoSensorDeMudaSimulado;
 
     private readonly ApresentacaoRelatorioSensorDeMudaSimulado
@@ -34,7 +33,7 @@ public partial class ApresentacaoOpcoesSensorDeMudaSimulado : UserControl<Modelo
     private readonly ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado
         apresentacaoConfiguracaoOperacaoSensorDeMudaSimulado;
 
-    public ApresentacaoOpcoesSensorDeMudaSimulado(ApresentacaoConfiguracaoSensorDeMudaSimulado
+    public ApresentacaoOpcoesSensorDeMudaSimulado(ModuloSensorDeMudaSimulado.ApresentacaoConfiguracaoSensorDeMudaSimulado
             apresentacaoConfiguracaoSensorDeMudaSimulado,
         ApresentacaoRelatorioSensorDeMudaSimulado apresentacaoRelatorioSensorDeMudaSimulado,
         ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado
@@ -42,6 +41,7 @@ public partial class ApresentacaoOpcoesSensorDeMudaSimulado : UserControl<Modelo
         ApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado apresentacaoConfiguracaoOperacaoSensorDeMudaSimulado)
     {
         this.apresentacaoConfiguracaoSensorDeMudaSimulado = apresentacaoConfiguracaoSensorDeMudaSimulado;
+        this.apresentacaoConfiguracaoSensorDeMudaSimulado.ShowScreenAction += tela => ShowScreenAction?.Invoke(tela);
         this.apresentacaoRelatorioSensorDeMudaSimulado = apresentacaoRelatorioSensorDeMudaSimulado;
         this.apresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado =
             apresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimulado;

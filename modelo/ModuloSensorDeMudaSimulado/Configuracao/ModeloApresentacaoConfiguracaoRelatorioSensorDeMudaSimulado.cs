@@ -1,0 +1,69 @@
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using CommunityToolkit.Mvvm.ComponentModel;
+using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
+using Solribex.Mathematics.Model.Dimensions;
+
+namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
+
+/// <summary>Uma linha da lista de mudas do relatório</summary>
+public record ItemMuda(string TipoAlarme, string DataOcorrencia, string HorarioOcorrencia);
+
+/// <summary>
+/// Relatório do sensor de muda simulado: tempos e seus percentuais, área e as mudas contadas; acompanha a operação
+/// enquanto está à vista
+/// </summary>
+public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado : ModeloApresentacaoAba
+{
+    private const string TipoMuda = "Muda";
+
+    private readonly ModeloAplicacaoControladorSilviculturaSensorDeMuda modelo;
+    private readonly SessaoDoDispositivo sessao;
+
+    [ObservableProperty] private float? tempoTrabalhadoSegundos;
+    [ObservableProperty] private float? tempoTransladoSegundos;
+    [ObservableProperty] private float? tempoParadoSegundos;
+    [ObservableProperty] private Percent? percentTempoTrabalhado;
+    [ObservableProperty] private Percent? percentTempoTranslado;
+    [ObservableProperty] private Percent? percentTempoParado;
+    [ObservableProperty] private string? areaTrabalhada;
+
+    public ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado(ModeloAplicacaoControladorSilviculturaSensorDeMuda modelo,
+        SessaoDoDispositivo sessao)
+    {
+        this.modelo = modelo;
+        this.sessao = sessao;
+    }
+
+    public string NomeTrabalho => sessao.Trabalho.Nome;
+
+    public ObservableCollection<ItemMuda> ListagemMuda { get; } = new();
+
+    public void RunOnRunStarting()
+    {
+        modelo.PropertyChanged += Atualizar;
+        Atualizar(this, new PropertyChangedEventArgs(null));
+    }
+
+    public void RunOnRunFinishing() => modelo.PropertyChanged -= Atualizar;
+
+    private void Atualizar(object? sender, PropertyChangedEventArgs e)
+    {
+        TempoTrabalhadoSegundos = modelo.Tempos.TempoTrabalhado;
+        TempoTransladoSegundos = modelo.Tempos.TempoTranslado;
+        TempoParadoSegundos = modelo.Tempos.TempoParado;
+        PercentTempoTrabalhado = modelo.PercentualTrabalhado;
+        PercentTempoTranslado = modelo.PercentualTranslado;
+        PercentTempoParado = modelo.PercentualParado;
+        AreaTrabalhada = $"{modelo.DadosOperacao.AreaTrabalhada:F2} ha";
+        if (modelo.Mudas.Count < ListagemMuda.Count)
+        {
+            ListagemMuda.Clear();
+        }
+        foreach (var muda in modelo.Mudas.Skip(ListagemMuda.Count).ToList())
+        {
+            ListagemMuda.Add(new ItemMuda(TipoMuda, muda.DataHora.ToString("dd/MM/yyyy"), muda.DataHora.ToString("HH:mm:ss")));
+        }
+    }
+}
