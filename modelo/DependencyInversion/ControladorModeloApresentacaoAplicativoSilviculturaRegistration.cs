@@ -5,6 +5,8 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloNenhum;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSubsolagem;
 
 namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.DependencyInversion;
@@ -40,6 +42,14 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
 
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.ModeloApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModuloSensorDeMudaSimulado.Configuracao.ModeloApresentacaoConfiguracaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoOpcoesSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOperacaoSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMudaSimulado>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoSilviculturaNenhum>().WithAbstractions();
         yield return CreateSingleton<ModuloApresentacaoNavegacaoNenhum>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoSilviculturaSubsolagem>().WithAbstractions();
