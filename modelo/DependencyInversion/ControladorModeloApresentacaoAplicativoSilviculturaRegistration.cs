@@ -2,6 +2,8 @@ using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 
@@ -37,5 +39,15 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
+
+        yield return CreateSingleton<ModeloAplicacaoControladorSilviculturaMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaMarcadorDeCovas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaMarcadorDeCovas>().WithAbstractions();
     }
 }

@@ -1,4 +1,6 @@
 using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
@@ -20,6 +22,9 @@ public static class Implementos
         [IdentidadeTipoControlador.SensorDeMuda] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMuda)),
+        [IdentidadeTipoControlador.MarcadorDeCovas] = new(typeof(ModeloApresentacaoSilviculturaMarcadorDeCovas),
+            typeof(ModeloApresentacaoConfiguracaoEletronicaMarcadorDeCovas), typeof(ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas),
+            typeof(ModeloApresentacaoConfiguracaoOperacaoMarcadorDeCovas), typeof(ModeloApresentacaoConfiguracaoMapaMarcadorDeCovas)),
     };
 
     /// <summary>O relatório de um trabalho (Informações › Relatório)</summary>

@@ -17,12 +17,20 @@ public partial class EstadoControlador : ObservableObject
     [ObservableProperty] private bool ligado;
 }
 
+public partial class StatusControlador : ObservableObject
+{
+    /// <summary>Quando o controlador informou seu estado pela última vez</summary>
+    [ObservableProperty] private DateTime horario;
+}
+
 /// <summary>
 /// O controlador do implemento: seu estado como o dispositivo o informa
 /// </summary>
 public class ControladorSilvicultura
 {
     public EstadoControlador Estado { get; } = new();
+
+    public StatusControlador StatusControlador { get; } = new();
 }
 
 public partial class DadosOperacao : ObservableObject

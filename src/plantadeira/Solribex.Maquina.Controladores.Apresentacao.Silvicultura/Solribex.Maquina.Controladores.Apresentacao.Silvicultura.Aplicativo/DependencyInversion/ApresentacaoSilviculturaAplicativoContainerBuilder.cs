@@ -4,7 +4,7 @@ using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuIn
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
-// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado;
@@ -37,13 +37,16 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
             // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
             // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
  
-            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ModuloMarcadorDeCovas.Configuracao.ApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ModuloMarcadorDeCovas.Configuracao.ApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoRelatorioMarcadorDeCovas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoEletronicaMarcadorDeCovas>().WithAbstractions();
 
             yield return CreateSingleton<ApresentacaoSilviculturaSensorDeMuda>().WithAbstractions();
             yield return CreateSingleton<ApresentacaoNavegacaoSensorDeMuda>().WithAbstractions();
