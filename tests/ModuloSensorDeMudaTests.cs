@@ -102,6 +102,8 @@ public class ModuloSensorDeMudaTests
             eletronica.Configuracao.Invertido = true;
             sistema.Executar(eletronica.ComandoSalvar);
             Assert.Contains(sistema.TelaAtual!.GetVisualDescendants().OfType<TextBlock>(), t => t.Text == "Sucesso!");
+            sistema.Tocar(sistema.TelaAtual.GetVisualDescendants().OfType<Solribex.Apresentacao.Avalonia.Buttons.VButton>().Single(b => b.VText == "Fechar"));
+            Assert.IsType<Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial.ApresentacaoTelaInicialSilvicultura>(sistema.TelaAtual);
         }
 
         using (var sistema = new Sistema(pasta: pasta))

@@ -25,7 +25,8 @@ public class DialogHost : ContentControl
     public DialogHost()
     {
         OpenDialogCommand = new Comando(Abrir);
-        CloseDialogCommand = new Comando(_ => Fechar());
+        // closes after the pressing button has raised its Tapped
+        CloseDialogCommand = new Comando(_ => global::Avalonia.Threading.Dispatcher.UIThread.Post(Fechar));
         Template = new FuncControlTemplate<DialogHost>((host, escopo) =>
         {
             dialogo = new ContentPresenter
