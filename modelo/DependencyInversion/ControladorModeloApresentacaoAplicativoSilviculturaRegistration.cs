@@ -2,6 +2,9 @@ using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Dados;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 
@@ -37,5 +40,17 @@ public class ControladorModeloApresentacaoAplicativoSilviculturaRegistration : I
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaSensorDeMuda>().WithAbstractions();
         yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda>().WithAbstractions();
+
+        yield return CreateSingleton<ModeloAplicacaoControladorSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModuloApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoMapaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoEletronicaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoConfiguracaoTestValvulas>().WithAbstractions();
+        yield return CreateSingleton<ModeloApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
     }
 }

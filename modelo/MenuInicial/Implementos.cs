@@ -1,4 +1,7 @@
 using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Dados;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;
@@ -20,10 +23,13 @@ public static class Implementos
         [IdentidadeTipoControlador.SensorDeMuda] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMuda)),
+        [IdentidadeTipoControlador.IrrigacaoBlocoDeValvulas] = new(typeof(ModeloApresentacaoSilviculturaIrrigacaoBlocoDeValvulas),
+            typeof(ModeloApresentacaoConfiguracaoEletronicaIrrigacaoBlocoDeValvulas), typeof(ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas),
+            typeof(ModeloApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas), typeof(ModeloApresentacaoConfiguracaoMapaIrrigacaoBlocoDeValvulas)),
     };
 
     /// <summary>O relatório de um trabalho (Informações › Relatório)</summary>
-    public static Type? RelatorioDoTrabalho => null;
+    public static Type? RelatorioDoTrabalho => typeof(ModeloApresentacaoRelatorioIrrigacaoBlocoDeValvulas);
 
     /// <summary>As telas do implemento; sem implemento, a tela Nenhum</summary>
     public static TelasDoImplemento Do(IdentidadeTipoControlador? tipo) =>

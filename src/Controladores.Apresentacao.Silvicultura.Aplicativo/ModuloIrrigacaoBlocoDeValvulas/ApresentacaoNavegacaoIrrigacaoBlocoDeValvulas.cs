@@ -13,8 +13,6 @@ using Solribex.Apresentacao.Avalonia.IrrigationSensor;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Graficos.Avalonia;
 using Solribex.Infraestrutura.Dependency;
-using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.DispositivosTrabalhando;
-using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.Trabalhos.Dados;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
@@ -541,10 +539,12 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas :
 
     private void ZoomIn_OnClick(object sender, Avalonia.Interactivity.RoutedEventArgs e)
     {
+        MapaShapeMaquinaUiComponent.ZoomIn();
     }
   
     private void ZoomOut_OnClick(object sender, Avalonia.Interactivity.RoutedEventArgs e)
     {
+        MapaShapeMaquinaUiComponent.ZoomOut();
     }
     
     private void BotaoNavigationMode_OnClick(object sender, Avalonia.Interactivity.RoutedEventArgs e)

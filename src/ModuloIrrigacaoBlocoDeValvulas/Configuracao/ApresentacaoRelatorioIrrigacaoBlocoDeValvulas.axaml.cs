@@ -1,12 +1,8 @@
 using Avalonia.Controls;
 using System.Diagnostics.CodeAnalysis;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Graficos.Avalonia.Preview.View.Converters;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Views;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
-using Solribex.Presentation.View;
-using Solribex.Presentation.View.Converters;
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 
 public partial class ApresentacaoRelatorioIrrigacaoBlocoDeValvulas : UserControl<ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas, Void, Void>

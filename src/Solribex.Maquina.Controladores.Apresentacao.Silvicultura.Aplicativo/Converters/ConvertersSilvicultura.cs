@@ -174,6 +174,14 @@ public static class ConvertersSilvicultura
             }
         );
     /// <summary>
+    /// Converte o float Nulavel em boolean: verdadeiro se tem valor diferente de zero
+    /// </summary>
+    public static FuncValueConverter<float?, bool>
+        FloatToBoolConverter { get; } =
+        new(
+            num => num is not null && num.Value != 0
+            );
+    /// <summary>
     /// Converte o float em uma string
     /// </summary>
     public static FuncValueConverter<float?, string>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Solribex.Infraestrutura.Dependency;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas;
-// ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
 // ainda fora: using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda;
@@ -29,13 +29,16 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.De
         {
             yield return CreateSingleton<ApresentacaoOpcoesControladorSilvicultura>().WithAbstractions();
 
-            // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
-            // ainda fora: yield return CreateSingleton<ApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoSilviculturaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoRelatorioIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoEletronicaIrrigacaoBlocoDeValvulas>().WithAbstractions();
+            yield return CreateSingleton<ApresentacaoConfiguracaoTestValvulas>().WithAbstractions();
+            yield return CreateSingleton<ModuloIrrigacaoBlocoDeValvulas.Dados.ApresentacaoRelatorio>().WithAbstractions();
  
             // ainda fora: yield return CreateSingleton<ApresentacaoSilviculturaMarcadorDeCovas>().WithAbstractions();
             // ainda fora: yield return CreateSingleton<ApresentacaoNavegacaoMarcadorDeCovas>().WithAbstractions();

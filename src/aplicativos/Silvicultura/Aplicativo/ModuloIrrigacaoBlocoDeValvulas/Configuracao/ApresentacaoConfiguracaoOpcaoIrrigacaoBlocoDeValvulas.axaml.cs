@@ -14,7 +14,7 @@ using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicac
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 
 public class ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas:
-    Preview.UserControl<
+    Solribex.Apresentacao.Avalonia.Preview.UserControl<
         ModeloApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas,
         Void,
         Void
@@ -95,6 +95,7 @@ public class ApresentacaoConfiguracaoOpcaoIrrigacaoBlocoDeValvulas:
                 ConfiguracaoShown.Content = apresentacaoRelatorioIrrigacaoBlocoDeValvulas;
                 break;
             case TelasConfiguracaoIrrigacaoBlocoDeValvulas.TelaApresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas:
+                ConfiguracaoShown.Content = apresentacaoConfiguracaoDadosMapaTrabalhoIrrigacaoBlocoDeValvulas;
                 break;
         }
     }
