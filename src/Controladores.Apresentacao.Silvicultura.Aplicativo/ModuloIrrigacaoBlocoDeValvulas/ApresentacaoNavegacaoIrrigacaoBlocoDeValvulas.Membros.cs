@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using Avalonia.Markup.Xaml.Styling;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
 
@@ -12,6 +13,8 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas
 {
     public ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas()
     {
+        // os ícones são buscados ao construir a tela, antes de ela entrar na janela: ela traz os da aplicação
+        Resources.MergedDictionaries.Add(new ResourceInclude(new Uri(CaminhoDosRecursos)) { Source = new Uri(CaminhoDosRecursos + "Recursos.axaml") });
         InitializeComponent();
         ModeloApresentacao.MDadosApresentacao.PropertyChanged += (_, e) =>
         {
