@@ -1,4 +1,7 @@
 using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Dados;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
@@ -25,6 +28,9 @@ public static class Implementos
         [IdentidadeTipoControlador.SensorDeMuda] = new(typeof(ModeloApresentacaoSilviculturaSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoEletronicaSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda),
             typeof(ModeloApresentacaoConfiguracaoOperacaoSensorDeMuda), typeof(ModeloApresentacaoConfiguracaoMapaSensorDeMuda)),
+        [IdentidadeTipoControlador.IrrigacaoBlocoDeValvulas] = new(typeof(ModeloApresentacaoSilviculturaIrrigacaoBlocoDeValvulas),
+            typeof(ModeloApresentacaoConfiguracaoEletronicaIrrigacaoBlocoDeValvulas), typeof(ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas),
+            typeof(ModeloApresentacaoConfiguracaoOperacaoIrrigacaoBlocoDeValvulas), typeof(ModeloApresentacaoConfiguracaoMapaIrrigacaoBlocoDeValvulas)),
         [IdentidadeTipoControlador.MarcadorDeCovas] = new(typeof(ModeloApresentacaoSilviculturaMarcadorDeCovas),
             typeof(ModeloApresentacaoConfiguracaoEletronicaMarcadorDeCovas), typeof(ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas),
             typeof(ModeloApresentacaoConfiguracaoOperacaoMarcadorDeCovas), typeof(ModeloApresentacaoConfiguracaoMapaMarcadorDeCovas)),
@@ -35,7 +41,7 @@ public static class Implementos
     };
 
     /// <summary>O relatório de um trabalho (Informações › Relatório)</summary>
-    public static Type? RelatorioDoTrabalho => null;
+    public static Type? RelatorioDoTrabalho => typeof(ModeloApresentacaoRelatorioIrrigacaoBlocoDeValvulas);
 
     /// <summary>As telas do implemento; sem implemento, a tela Nenhum</summary>
     public static TelasDoImplemento Do(IdentidadeTipoControlador? tipo) =>
