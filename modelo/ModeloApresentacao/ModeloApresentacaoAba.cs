@@ -40,3 +40,28 @@ public abstract partial class ModeloApresentacaoNavegacao : ModeloApresentacaoAb
         }
     }
 }
+
+/// <summary>
+/// Relatório: refeito a cada mudança da operação enquanto está à vista
+/// </summary>
+public abstract class ModeloApresentacaoRelatorio : ModeloApresentacaoAba
+{
+    private readonly System.ComponentModel.INotifyPropertyChanged operacao;
+
+    protected ModeloApresentacaoRelatorio(System.ComponentModel.INotifyPropertyChanged operacao)
+    {
+        this.operacao = operacao;
+    }
+
+    public void RunOnRunStarting()
+    {
+        operacao.PropertyChanged += AoMudarAOperacao;
+        Atualizar();
+    }
+
+    public void RunOnRunFinishing() => operacao.PropertyChanged -= AoMudarAOperacao;
+
+    protected abstract void Atualizar();
+
+    private void AoMudarAOperacao(object? sender, System.ComponentModel.PropertyChangedEventArgs e) => Atualizar();
+}

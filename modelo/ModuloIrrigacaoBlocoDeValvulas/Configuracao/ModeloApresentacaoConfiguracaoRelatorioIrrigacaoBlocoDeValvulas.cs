@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
@@ -16,7 +15,7 @@ public record RelatorioIrrigacaoBlocoDeValvulas(IdentidadeTrabalho Trabalho, Dad
 /// <summary>
 /// Relatório da irrigação: tempos e seus percentuais, área e alarmes; acompanha a operação enquanto está à vista
 /// </summary>
-public partial class ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas : ModeloApresentacaoAba
+public partial class ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas : ModeloApresentacaoRelatorio
 {
     private readonly ModeloAplicacaoControladorSilviculturaIrrigacaoBlocoDeValvulas modelo;
     private readonly SessaoDoDispositivo sessao;
@@ -27,7 +26,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValv
     [ObservableProperty] private Percent? percentualParado;
 
     public ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValvulas(ModeloAplicacaoControladorSilviculturaIrrigacaoBlocoDeValvulas modelo,
-        SessaoDoDispositivo sessao)
+        SessaoDoDispositivo sessao) : base(modelo)
     {
         this.modelo = modelo;
         this.sessao = sessao;
@@ -35,15 +34,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioIrrigacaoBlocoDeValv
 
     public ObservableCollection<ItemAlarme> Alarmes { get; } = new();
 
-    public void RunOnRunStarting()
-    {
-        modelo.PropertyChanged += Atualizar;
-        Atualizar(this, new PropertyChangedEventArgs(null));
-    }
-
-    public void RunOnRunFinishing() => modelo.PropertyChanged -= Atualizar;
-
-    private void Atualizar(object? sender, PropertyChangedEventArgs e)
+    protected override void Atualizar()
     {
         Relatorio = new RelatorioIrrigacaoBlocoDeValvulas(sessao.Trabalho, new DadosRelatorioIrrigacaoBlocoDeValvulas(modelo.Tempos.TempoTrabalhado,
             modelo.Tempos.TempoTranslado, modelo.Tempos.TempoParado, $"{modelo.DadosOperacao.AreaTrabalhada:F2} ha"));

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
@@ -14,7 +13,7 @@ public record ItemAlarmeMarcadorDeCovas(string TipoAlarme, string DataOcurrencia
 /// Relatório do marcador de covas: trabalho, tempos e seus percentuais, área e alarmes; carregado ao abrir e
 /// acompanhando a operação enquanto está à vista
 /// </summary>
-public partial class ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas : ModeloApresentacaoAba
+public partial class ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas : ModeloApresentacaoRelatorio
 {
     private readonly ModeloAplicacaoControladorSilviculturaMarcadorDeCovas modelo;
     private readonly SessaoDoDispositivo sessao;
@@ -29,28 +28,18 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas : Mo
     [ObservableProperty] private string areaTrabalhada = string.Empty;
 
     public ModeloApresentacaoConfiguracaoRelatorioMarcadorDeCovas(ModeloAplicacaoControladorSilviculturaMarcadorDeCovas modelo,
-        SessaoDoDispositivo sessao)
+        SessaoDoDispositivo sessao) : base(modelo)
     {
         this.modelo = modelo;
         this.sessao = sessao;
-        ComandoCarregar = new RelayCommand(Carregar);
+        ComandoCarregar = new RelayCommand(Atualizar);
     }
 
     public ObservableCollection<ItemAlarmeMarcadorDeCovas> ListaAlarmesModeloApresentacao { get; } = new();
 
     public IRelayCommand ComandoCarregar { get; }
 
-    public void RunOnRunStarting()
-    {
-        modelo.PropertyChanged += Atualizar;
-        Carregar();
-    }
-
-    public void RunOnRunFinishing() => modelo.PropertyChanged -= Atualizar;
-
-    private void Atualizar(object? sender, PropertyChangedEventArgs e) => Carregar();
-
-    private void Carregar()
+    protected override void Atualizar()
     {
         NomeTrabalho = sessao.Trabalho.Nome;
         TempoTrabalhadoHoraFormatado = modelo.Tempos.TempoTrabalhado;

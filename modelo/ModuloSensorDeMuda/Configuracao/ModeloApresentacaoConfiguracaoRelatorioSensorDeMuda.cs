@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Mensagens.ModuloCapacidade.Trabalhos.Dados;
@@ -17,7 +16,7 @@ public record ItemAlarme(string Tipo, string Data, string Horario);
 /// <summary>
 /// Relatório do sensor de muda: tempos e seus percentuais, área e alarmes; acompanha a operação enquanto está à vista
 /// </summary>
-public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda : ModeloApresentacaoAba
+public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda : ModeloApresentacaoRelatorio
 {
     private readonly ModeloAplicacaoControladorSilviculturaSensorDeMuda modelo;
     private readonly SessaoDoDispositivo sessao;
@@ -28,7 +27,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda : Model
     [ObservableProperty] private Percent? percentualParado;
 
     public ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda(ModeloAplicacaoControladorSilviculturaSensorDeMuda modelo,
-        SessaoDoDispositivo sessao)
+        SessaoDoDispositivo sessao) : base(modelo)
     {
         this.modelo = modelo;
         this.sessao = sessao;
@@ -36,15 +35,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda : Model
 
     public ObservableCollection<ItemAlarme> Alarmes { get; } = new();
 
-    public void RunOnRunStarting()
-    {
-        modelo.PropertyChanged += Atualizar;
-        Atualizar(this, new PropertyChangedEventArgs(null));
-    }
-
-    public void RunOnRunFinishing() => modelo.PropertyChanged -= Atualizar;
-
-    private void Atualizar(object? sender, PropertyChangedEventArgs e)
+    protected override void Atualizar()
     {
         Relatorio = new RelatorioSensorDeMuda(sessao.Trabalho, new ResumoRelatorioSensorDeMuda(modelo.Tempos.TempoTrabalhado,
             modelo.Tempos.TempoTranslado, modelo.Tempos.TempoParado, $"{modelo.DadosOperacao.AreaTrabalhada:F2} ha"));

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
@@ -14,7 +13,7 @@ public record ItemMuda(string TipoAlarme, string DataOcorrencia, string HorarioO
 /// Relatório do sensor de muda simulado: tempos e seus percentuais, área e as mudas contadas; acompanha a operação
 /// enquanto está à vista
 /// </summary>
-public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado : ModeloApresentacaoAba
+public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado : ModeloApresentacaoRelatorio
 {
     private const string TipoMuda = "Muda";
 
@@ -30,7 +29,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado
     [ObservableProperty] private string? areaTrabalhada;
 
     public ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado(ModeloAplicacaoControladorSilviculturaSensorDeMuda modelo,
-        SessaoDoDispositivo sessao)
+        SessaoDoDispositivo sessao) : base(modelo)
     {
         this.modelo = modelo;
         this.sessao = sessao;
@@ -40,15 +39,7 @@ public partial class ModeloApresentacaoConfiguracaoRelatorioSensorDeMudaSimulado
 
     public ObservableCollection<ItemMuda> ListagemMuda { get; } = new();
 
-    public void RunOnRunStarting()
-    {
-        modelo.PropertyChanged += Atualizar;
-        Atualizar(this, new PropertyChangedEventArgs(null));
-    }
-
-    public void RunOnRunFinishing() => modelo.PropertyChanged -= Atualizar;
-
-    private void Atualizar(object? sender, PropertyChangedEventArgs e)
+    protected override void Atualizar()
     {
         TempoTrabalhadoSegundos = modelo.Tempos.TempoTrabalhado;
         TempoTransladoSegundos = modelo.Tempos.TempoTranslado;
