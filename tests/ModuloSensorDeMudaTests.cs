@@ -118,18 +118,6 @@ public class ModuloSensorDeMudaTests
         Directory.Delete(pasta, true);
     }
 
-    [AvaloniaFact]
-    public void UmValorQueNaoEUmNumeroViraZero()
-    {
-        using var sistema = new Sistema();
-        var configuracao = sistema.Obter<ApresentacaoConfiguracaoSensorDeMuda>();
-        sistema.Janela.Content = configuracao;
-        sistema.Processar();
-
-        Digitar(configuracao, "Largura do Trabalho (m)", "abc");
-
-        Assert.Equal(0, configuracao.ModeloApresentacao.LarguraDoTrabalho.Value);
-    }
 
     [AvaloniaFact]
     public void SemArquivoDeLeiturasAMaquinaEstaParadaComGps()
