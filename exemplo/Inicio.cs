@@ -1,4 +1,5 @@
 using Avalonia.Controls;
+using Avalonia.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.DispositivosAplicativo;
@@ -40,6 +41,15 @@ public static class Inicio
     public static void MostrarTelaInicial(IServiceProvider container, ContentControl janela)
     {
         container.GetRequiredService<Navegador>().Hospedeiro = janela;
+        // Escape is the host's back key
+        janela.KeyDown += (_, tecla) =>
+        {
+            if (tecla.Key == Key.Escape)
+            {
+                tecla.Handled = true;
+                container.GetRequiredService<INavegador>().Voltar();
+            }
+        };
         container.GetRequiredService<INavegador>().Navegar<ModeloApresentacaoTelaInicialSilvicultura>();
     }
 }

@@ -1,6 +1,8 @@
 using System.Globalization;
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
 using Avalonia.VisualTree;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial;
@@ -104,6 +106,27 @@ public class MenuInicialTests
         sistema.Voltar();
         sistema.Executar(dados.ComandoMapas);
         Assert.IsType<ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMuda>(sistema.TelaAtual);
+    }
+
+    [AvaloniaFact]
+    public void EscapeNaJanelaVoltaDeUmaTelaAbertaSozinha()
+    {
+        using var sistema = new Sistema();
+        sistema.Navegador.Navegar<ModeloApresentacaoOpcoesControlador>();
+        sistema.Executar(sistema.Obter<ModeloApresentacaoOpcoesControlador>().ComandoConfiguracao0);
+        sistema.Voltar();
+        sistema.Voltar();
+        sistema.Executar(Assert.IsType<ApresentacaoTelaInicialSilvicultura>(sistema.TelaAtual).ModeloApresentacao.ComandoConfigurar);
+        sistema.Executar(Assert.IsType<ApresentacaoTelaSelecaoInstalacaoSilvicultura>(sistema.TelaAtual).ModeloApresentacao.ComandoDadosTrabalho);
+        var dados = Assert.IsType<ApresentacaoTelaSelecaoDadosTrabalhoSilvicultura>(sistema.TelaAtual);
+        sistema.Executar(dados.ModeloApresentacao.ComandoIndicadores);
+        Assert.IsType<ApresentacaoConfiguracaoOperacaoSensorDeMuda>(sistema.TelaAtual);
+
+        sistema.Janela.KeyPress(Key.Escape, RawInputModifiers.None, PhysicalKey.Escape, null);
+        sistema.Processar();
+
+        Assert.Same(dados, sistema.TelaAtual);
+        Assert.Same(dados, sistema.Janela.Content);
     }
 
     [AvaloniaFact]
