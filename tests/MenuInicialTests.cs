@@ -70,14 +70,40 @@ public class MenuInicialTests
         try
         {
             using var sistema = new Sistema(idioma: "Ingles");
+            var culturaAoCarregar = CulturaAoCarregar(sistema.Obter<ApresentacaoOpcoesControlador>());
             sistema.Executar(sistema.Obter<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial.ModeloApresentacaoTelaInicialSilvicultura>().ComandoInstalar);
 
             Assert.Equal("en-US", CultureInfo.DefaultThreadCurrentCulture?.Name);
+            Assert.Equal("en-US", culturaAoCarregar());
+
+            // the other two copies of the choice load their view in the device's language too
+            using var outro = new Sistema(idioma: "Ingles");
+            var doMenu = CulturaAoCarregar(outro.Obter<Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.MenuInicial.ApresentacaoOpcoesControladorSilvicultura>());
+            outro.Navegador.Navegar<Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial.ModeloApresentacaoOpcoesControladorSilvicultura>();
+            Assert.Equal("en-US", doMenu());
+            using var terceiro = new Sistema(idioma: "Ingles");
+            var daRaiz = CulturaAoCarregar(terceiro.Obter<Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ApresentacaoOpcoesControladorSilvicultura>());
+            terceiro.Navegador.Navegar<ModeloApresentacaoOpcoesControladorSilvicultura>();
+            Assert.Equal("en-US", daRaiz());
         }
         finally
         {
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = null;
         }
+    }
+
+    /// <summary>The UI culture in force when the view's XAML last set its content</summary>
+    private static Func<string?> CulturaAoCarregar(UserControl tela)
+    {
+        string? cultura = null;
+        tela.PropertyChanged += (_, e) =>
+        {
+            if (e.Property == ContentControl.ContentProperty)
+            {
+                cultura = CultureInfo.DefaultThreadCurrentUICulture?.Name;
+            }
+        };
+        return () => cultura;
     }
 
     [AvaloniaFact]

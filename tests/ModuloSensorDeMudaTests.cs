@@ -8,6 +8,10 @@ using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Modulo
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
+using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
+using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos;
+using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.Navegable;
+using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 using Xunit;
 
 namespace Solribex.Silvicultura.Tests;
@@ -58,6 +62,7 @@ public class ModuloSensorDeMudaTests
         Assert.Equal(1.8, operacao.Rendimento, 6);
         Assert.Equal(5, operacao.DadosOperacao.TotalMudas);
         Assert.Equal(0, operacao.SensorDistancia.DistanciaReal, 6);
+        Assert.Equal(new[] { 4d, 6, 7, 8, 10 }, operacao.Mudas.Select(m => m.Posicao.X));
         var textos = sistema.TelaAtual!.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
         Assert.Contains("00:00:04", textos);
         Assert.Contains("00:00:06", textos);
@@ -130,6 +135,16 @@ public class ModuloSensorDeMudaTests
         Assert.Equal(3f, operacao.DadosOperacao.TempoParado);
         Assert.Equal(0, operacao.Controlador.Estado.Velocidade!.Value.Value);
         Assert.Empty(operacao.Alarmes);
+
+        // a new session's device is followed from its first reading
+        var arquivo = Path.Combine(sistema.Pasta, "nova.txt");
+        File.WriteAllLines(arquivo, new[] { "0;3.6;50;20;1;0" });
+        var sessao = sistema.Obter<SessaoDoDispositivo>();
+        sistema.Navegador.AbrirModulo(new SessaoDoDispositivo(sessao.Operador, sessao.Maquina,
+            new DispositivoMaquina(arquivo, sistema.Relogio), sessao.DispositivoAplicativo, sessao.Trabalho), sessao.TipoControlador);
+        sistema.Avancar(1);
+        Assert.Equal(3.6, operacao.Controlador.Estado.Velocidade!.Value.Value);
+        Assert.Equal(new Posicao(50, 20), operacao.Monitor.VeiculoSelecionado.Posicao);
     }
 
     [AvaloniaFact]

@@ -63,6 +63,10 @@ public class MonitorDispositivos
     /// <summary>Passa a acompanhar o dispositivo da sessão</summary>
     public void Seguir(SessaoDoDispositivo sessao)
     {
+        if (sessao != Sessao)
+        {
+            processadas = 0;
+        }
         Sessao = sessao;
         sessao.Dispositivo.Iniciar();
         temporizador ??= relogio.CreateTimer(_ => NaInterface(Atualizar), null, Intervalo, Intervalo);

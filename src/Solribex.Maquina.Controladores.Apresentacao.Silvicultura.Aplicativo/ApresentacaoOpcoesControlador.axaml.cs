@@ -24,12 +24,12 @@ public class ApresentacaoOpcoesControlador
         if ("DispositivoAplicativo" != e.PropertyName)
             return;
 
-        this.InitializeComponent();
-
         var cultureInfo = this.ObterCutureInfo();
 
         CultureInfo.DefaultThreadCurrentCulture = cultureInfo;
         CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
+
+        this.InitializeComponent();
     }
 
     private CultureInfo ObterCutureInfo()

@@ -130,7 +130,7 @@ public partial class ModeloAplicacaoControladorSilviculturaSensorDeMuda : Modelo
     }
 
     /// <summary>Marca uma muda no ponto em que a máquina está</summary>
-    public void MarcarPonto() => ContarMuda(0);
+    public void MarcarPonto() => ContarMuda(0, Monitor.VeiculoSelecionado.Posicao);
 
     public override void Atualizar(IReadOnlyList<Leitura> novas, TimeSpan agora)
     {
@@ -145,12 +145,13 @@ public partial class ModeloAplicacaoControladorSilviculturaSensorDeMuda : Modelo
         var mudas = ate.Pulsos - de.Pulsos;
         for (var i = 1; i <= mudas; i++)
         {
-            ContarMuda(distancia - distancia * i / mudas);
+            ContarMuda(distancia - distancia * i / mudas, new Posicao(de.Posicao.X + (ate.Posicao.X - de.Posicao.X) * i / mudas,
+                de.Posicao.Y + (ate.Posicao.Y - de.Posicao.Y) * i / mudas));
         }
     }
 
-    /// <summary>Conta uma muda a tantos metros antes do ponto trabalhado atual</summary>
-    private void ContarMuda(double metrosAntes)
+    /// <summary>Conta uma muda a tantos metros antes do ponto trabalhado atual, na posição em que ela passou</summary>
+    private void ContarMuda(double metrosAntes, Posicao posicao)
     {
         var posicaoNaDistancia = DistanciaTrabalhada - metrosAntes;
         if (DadosOperacao.TotalMudas > 0)
@@ -159,6 +160,6 @@ public partial class ModeloAplicacaoControladorSilviculturaSensorDeMuda : Modelo
         }
         distanciaNaUltimaMuda = posicaoNaDistancia;
         DadosOperacao.TotalMudas++;
-        Mudas.Add(new RegistroMuda(Agora, Monitor.VeiculoSelecionado.Posicao));
+        Mudas.Add(new RegistroMuda(Agora, posicao));
     }
 }

@@ -306,8 +306,8 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas :
         {
             Name = "MenuVistaExpander",
             HorizontalAlignment = HorizontalAlignment.Right,
-            CbBackgroundChecked = Brush.Parse("#000000B2"),
-            CbBackgroundUnchecked = Brush.Parse("#000000B2"),
+            CbBackgroundChecked = Brush.Parse("#B2000000"),
+            CbBackgroundUnchecked = Brush.Parse("#B2000000"),
             CbCheckedIconForeground = Brush.Parse("#FF9DFDFF"),
             CbUncheckedIconForeground = Brush.Parse("#FF9DFDFF"),
             ExpandDirection = ButtonExpandDirection.Right,
@@ -376,7 +376,8 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas :
 
     private static Bitmap CarregarImagem(string arquivo)
     {
-        return new Bitmap(AssetLoader.Open(new Uri(CaminhoDosRecursos + arquivo)));
+        using var recurso = AssetLoader.Open(new Uri(CaminhoDosRecursos + arquivo));
+        return new Bitmap(recurso);
     }
 
     private static TextBlock CriarTextoTitulo(string texto, int coluna)

@@ -24,12 +24,12 @@ public partial class ApresentacaoOpcoesControladorSilvicultura : Solribex.Aprese
         {
         if (e.PropertyName == nameof(ModeloApresentacao.DispositivoAplicativo))
             {
-            InitializeComponent();
-
             var cultura = ObterCutureInfo();
 
             CultureInfo.DefaultThreadCurrentCulture = cultura;
             CultureInfo.DefaultThreadCurrentUICulture = cultura;
+
+            InitializeComponent();
             }
         }
 

@@ -39,11 +39,11 @@ public class ApresentacaoOpcoesControladorSilvicultura : Solribex.Apresentacao.A
         if (e.PropertyName != nameof(ModeloApresentacao.DispositivoAplicativo))
             return;
 
-        InitializeComponent();
-
         var cultura = ObterCutureInfo();
         CultureInfo.DefaultThreadCurrentCulture = cultura;
         CultureInfo.DefaultThreadCurrentUICulture = cultura;
+
+        InitializeComponent();
     }
 
     private CultureInfo ObterCutureInfo()
