@@ -57,7 +57,7 @@ public partial class
         apresentacaoRelatorioMarcadorDeCovas.ModeloApresentacao.SetMonitorDispositivos(monitor);
     }
 
-    void SolribexTabControl_BarraSeletorSensorDeMuda(object? sender, SelectionChangedEventArgs e)
+    void SolribexTabControl_BarraSeletorMarcadorDeCovas(object? sender, SelectionChangedEventArgs e)
     {
         if (sender is not SolribexTabControl solribexTabControl)
             return;
