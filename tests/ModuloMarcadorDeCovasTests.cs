@@ -1,10 +1,6 @@
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.VisualTree;
-using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Cards;
 using Solribex.Apresentacao.Avalonia.Inputs;
 using Solribex.Apresentacao.Avalonia.Tab;
@@ -69,16 +65,7 @@ public class ModuloMarcadorDeCovasTests
     private static List<string?> Textos(Control tela) => tela.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text).ToList();
 
     private static void Clicar(Sistema sistema, Control tela, string nome) =>
-        Tocar(sistema, tela.GetVisualDescendants().OfType<Button>().Single(b => b.Name == nome));
-
-    /// <summary>Touches the control where it is on the screen</summary>
-    private static void Tocar(Sistema sistema, Control controle)
-    {
-        var ponto = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), sistema.Janela)!.Value;
-        sistema.Janela.MouseDown(ponto, MouseButton.Left);
-        sistema.Janela.MouseUp(ponto, MouseButton.Left);
-        sistema.Processar();
-    }
+        sistema.Tocar(tela.GetVisualDescendants().OfType<Button>().Single(b => b.Name == nome));
 
     private static void Aba(Sistema sistema, Control opcao, int indice)
     {
@@ -95,8 +82,7 @@ public class ModuloMarcadorDeCovasTests
 
         var operacao = Operar(sistema);
 
-        var sessao = sistema.Obter<SessaoDoDispositivo>();
-        Assert.Equal(3, sessao.Dispositivo.Estado.CovasMarcadas);
+        Assert.Equal(3, sistema.Obter<SessaoDoDispositivo>().Dispositivo.Estado.CovasMarcadas);
         Assert.Equal(3, operacao.DadosOperacao.CovasMarcadas);
         Assert.Equal(1f, operacao.DadosOperacao.TempoParado);
         Assert.Equal(1f, operacao.DadosOperacao.TempoTranslado);
@@ -190,7 +176,7 @@ public class ModuloMarcadorDeCovasTests
 
         Clicar(sistema, modulo, "BotaoConfigurar");
         var opcao = modulo.GetVisualDescendants().OfType<OpcaoMarcadorDeCovas>().Single();
-        Tocar(sistema, opcao.GetVisualDescendants().OfType<Button>().Single(b => b.GetType() == typeof(Button)));
+        sistema.Tocar(opcao.GetVisualDescendants().OfType<Button>().Single(b => b.GetType() == typeof(Button)));
         Assert.Single(modulo.GetVisualDescendants().OfType<ApresentacaoNavegacaoMarcadorDeCovas>());
         Clicar(sistema, modulo, "BotaoVoltar");
 

@@ -1,9 +1,6 @@
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.LogicalTree;
 using Avalonia.VisualTree;
 using Solribex.Apresentacao.Avalonia.Buttons;
@@ -33,21 +30,12 @@ public class ModuloSensorDeMudaSimuladoTests
     private static T Mostrada<T>(Sistema sistema) where T : Control =>
         sistema.TelaAtual!.GetVisualDescendants().OfType<T>().Single();
 
-    /// <summary>Touches the control where it is on the screen</summary>
-    private static void Tocar(Sistema sistema, Control controle)
-    {
-        var ponto = controle.TranslatePoint(new Point(controle.Bounds.Width / 2, controle.Bounds.Height / 2), sistema.Janela)!.Value;
-        sistema.Janela.MouseDown(ponto, MouseButton.Left);
-        sistema.Janela.MouseUp(ponto, MouseButton.Left);
-        sistema.Processar();
-    }
-
     /// <summary>Opens the side menu of the navigation and touches the gear: the Opções screen, on its first tab</summary>
     private static ApresentacaoOpcoesSensorDeMudaSimulado AbrirOpcoes(Sistema sistema, ApresentacaoNavegacaoSensorDeMudaSimulado navegacao)
     {
         var menu = navegacao.GetVisualDescendants().OfType<ButtonContentExpander>().Single(e => e.Name == "ExpanderSupEsquerdo");
-        Tocar(sistema, menu.GetVisualDescendants().OfType<Border>().First(b => b.Width == 100));
-        Tocar(sistema, menu.GetLogicalDescendants().OfType<Button>().First());
+        sistema.Tocar(menu.GetVisualDescendants().OfType<Border>().First(b => b.Width == 100));
+        sistema.Tocar(menu.GetLogicalDescendants().OfType<Button>().First());
         return Mostrada<ApresentacaoOpcoesSensorDeMudaSimulado>(sistema);
     }
 
@@ -74,11 +62,11 @@ public class ModuloSensorDeMudaSimuladoTests
         var configuracao = Assert.IsType<ConfiguracaoSimulado>(Aba(sistema, AbrirOpcoes(sistema, navegacao), 0));
         Digitar(configuracao, "Distância Teórica entre as Mudas", "2");
         sistema.Executar(configuracao.ModeloApresentacao.ComandoSalvar);
-        Tocar(sistema, Botao(configuracao, "Voltar"));
+        sistema.Tocar(Botao(configuracao, "Voltar"));
         Assert.Same(navegacao, Mostrada<ApresentacaoNavegacaoSensorDeMudaSimulado>(sistema));
         var operacao = navegacao.ModeloApresentacao.ModeloAplicacaoControladorSilviculturaSensorDeMuda;
 
-        Tocar(sistema, navegacao.GetVisualDescendants().OfType<CustomButton>().Single());
+        sistema.Tocar(navegacao.GetVisualDescendants().OfType<CustomButton>().Single());
         sistema.Avancar(10);
 
         Assert.True(operacao.Simulacao.Estado.Ativo);
@@ -96,7 +84,7 @@ public class ModuloSensorDeMudaSimuladoTests
         var navegacao = AbrirModulo(sistema);
         var operacao = navegacao.ModeloApresentacao.ModeloAplicacaoControladorSilviculturaSensorDeMuda;
 
-        Tocar(sistema, Botao(navegacao, "Marcar Muda"));
+        sistema.Tocar(Botao(navegacao, "Marcar Muda"));
 
         Assert.Equal(1, operacao.DadosOperacao.TotalMudas);
         Assert.Equal(sistema.Relogio.GetLocalNow().DateTime, Assert.Single(operacao.Mudas).DataHora);

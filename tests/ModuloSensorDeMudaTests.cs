@@ -30,8 +30,7 @@ public class ModuloSensorDeMudaTests
         sistema.Navegador.Navegar<ModeloApresentacaoOpcoesControlador>();
         sistema.Executar(sistema.Obter<ModeloApresentacaoOpcoesControlador>().ComandoConfiguracao0);
         var modulo = Assert.IsType<ApresentacaoSilviculturaSensorDeMuda>(sistema.TelaAtual);
-        return Assert.IsType<ApresentacaoNavegacaoSensorDeMuda>(modulo.GetVisualDescendants().OfType<ApresentacaoNavegacaoSensorDeMuda>().Single())
-            .ModeloApresentacao;
+        return modulo.GetVisualDescendants().OfType<ApresentacaoNavegacaoSensorDeMuda>().Single().ModeloApresentacao;
     }
 
     private static void Digitar(Control tela, string descricao, string texto) =>
