@@ -24,7 +24,7 @@ public class ApresentacaoOpcoesControlador
         if ("DispositivoAplicativo" != e.PropertyName)
             return;
 
-        var cultureInfo = this.ObterCutureInfo();
+        var cultureInfo = this.ObterCultureInfo();
 
         CultureInfo.DefaultThreadCurrentCulture = cultureInfo;
         CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
@@ -32,7 +32,7 @@ public class ApresentacaoOpcoesControlador
         this.InitializeComponent();
     }
 
-    private CultureInfo ObterCutureInfo()
+    private CultureInfo ObterCultureInfo()
     {
         if (this.ModeloApresentacao.DispositivoAplicativo?.Parametros?.Idioma == null)
             return new CultureInfo("pt-BR");

@@ -39,14 +39,14 @@ public class ApresentacaoOpcoesControladorSilvicultura : Solribex.Apresentacao.A
         if (e.PropertyName != nameof(ModeloApresentacao.DispositivoAplicativo))
             return;
 
-        var cultura = ObterCutureInfo();
+        var cultura = ObterCultureInfo();
         CultureInfo.DefaultThreadCurrentCulture = cultura;
         CultureInfo.DefaultThreadCurrentUICulture = cultura;
 
         InitializeComponent();
     }
 
-    private CultureInfo ObterCutureInfo()
+    private CultureInfo ObterCultureInfo()
     {
         if (ModeloApresentacao.DispositivoAplicativo?.Parametros?.Idioma is not null)
             switch(ModeloApresentacao!.DispositivoAplicativo.Parametros.Idioma)

@@ -10,7 +10,6 @@ namespace Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicul
 /// </summary>
 public partial class ModeloApresentacaoTelaInicialSilvicultura : ObservableObject
 {
-    private readonly INavegador navegador;
     private readonly SessaoDoDispositivo sessao;
 
     [ObservableProperty] private string titulo = string.Empty;
@@ -20,7 +19,6 @@ public partial class ModeloApresentacaoTelaInicialSilvicultura : ObservableObjec
 
     public ModeloApresentacaoTelaInicialSilvicultura(INavegador navegador, SessaoDoDispositivo sessao)
     {
-        this.navegador = navegador;
         this.sessao = sessao;
         ComandoGerenciar = new RelayCommand(() => navegador.Navegar<ModeloApresentacaoInformacoes>(),
             () => navegador.PodeNavegar<ModeloApresentacaoInformacoes>());

@@ -41,8 +41,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var result = num.Value;
-                    return float.Round((float)result.Value, 2);
+                    return float.Round((float)num.Value.Value, 2);
                 }
 
                 return 0;
@@ -73,8 +72,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var result = num.Value;
-                    return float.Round((float)result.Value, 2).ToString(CultureInfo.InvariantCulture);
+                    return float.Round((float)num.Value.Value, 2).ToString(CultureInfo.InvariantCulture);
                 }
 
                 return "0";
@@ -106,8 +104,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var result = num.Value;
-                    return float.Round((float)result.Value, 2);
+                    return float.Round((float)num.Value.Value, 2);
                 }
 
                 return 0;
@@ -123,8 +120,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var result = num.Value;
-                    return float.Round((float)result.Value, 2);
+                    return float.Round((float)num.Value.Value, 2);
                 }
                 return 0;
             }
@@ -139,8 +135,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var result = num.Value;
-                    return (int)result.Value;
+                    return (int)num.Value.Value;
                 }
 
                 return 0;
@@ -191,8 +186,7 @@ public static class ConvertersSilvicultura
             {
                 if (num is not null)
                 {
-                    var value = $"{num:F2}";
-                    return value;
+                    return $"{num:F2}";
                 }
 
                 return "0";
@@ -203,18 +197,17 @@ public static class ConvertersSilvicultura
     /// </summary>
     public static FuncValueConverter<Color?, IBrush> ColorToIbrushConverter { get; } =
         new(
-            num =>
+            cor =>
             {
-                if (num is not null)
+                if (cor is not null)
                 {
 
-                    var solidColorBrush = new SolidColorBrush(new Avalonia.Media.Color(
-                        num.Value.A,
-                        num.Value.R,
-                        num.Value.G,
-                        num.Value.B
+                    return new SolidColorBrush(new Avalonia.Media.Color(
+                        cor.Value.A,
+                        cor.Value.R,
+                        cor.Value.G,
+                        cor.Value.B
                     ));
-                    return solidColorBrush;
                 }
                 return Brushes.Transparent;
             }

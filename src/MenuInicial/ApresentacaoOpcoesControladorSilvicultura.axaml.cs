@@ -24,7 +24,7 @@ public partial class ApresentacaoOpcoesControladorSilvicultura : Solribex.Aprese
         {
         if (e.PropertyName == nameof(ModeloApresentacao.DispositivoAplicativo))
             {
-            var cultura = ObterCutureInfo();
+            var cultura = ObterCultureInfo();
 
             CultureInfo.DefaultThreadCurrentCulture = cultura;
             CultureInfo.DefaultThreadCurrentUICulture = cultura;
@@ -33,7 +33,7 @@ public partial class ApresentacaoOpcoesControladorSilvicultura : Solribex.Aprese
             }
         }
 
-    private CultureInfo ObterCutureInfo()
+    private CultureInfo ObterCultureInfo()
         {
         if (this.ModeloApresentacao.DispositivoAplicativo?.Parametros?.Idioma != null)
             {

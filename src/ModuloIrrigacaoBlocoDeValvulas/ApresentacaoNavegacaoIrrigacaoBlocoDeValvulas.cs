@@ -221,7 +221,7 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas :
         painelBotoes.Children.Add(botaoLigar);
 
         var botaoSimulacao = CriarBotaoLigacao("EngrenagemPressionado", 25);
-        botaoSimulacao.Tapped += VTextButtonWithLeftIcon_Tapped_1;
+        botaoSimulacao.Tapped += BotaoSimulacao_OnTapped;
         painelBotoes.Children.Add(botaoSimulacao);
 
         corpo.Children.Add(painelBotoes);
@@ -569,7 +569,7 @@ public partial class ApresentacaoNavegacaoIrrigacaoBlocoDeValvulas :
         }
     }
 
-    private void VTextButtonWithLeftIcon_Tapped_1(object? sender, Avalonia.Input.TappedEventArgs e)
+    private void BotaoSimulacao_OnTapped(object? sender, Avalonia.Input.TappedEventArgs e)
     {
         if (MapaShapeMaquinaUiComponent.PoligonosLigados.Count == 0)
         {

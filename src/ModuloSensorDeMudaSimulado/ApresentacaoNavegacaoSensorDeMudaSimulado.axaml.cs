@@ -34,7 +34,7 @@ public partial class ApresentacaoNavegacaoSensorDeMudaSimulado : UserControl<Mod
     protected override void OnLoaded(RoutedEventArgs e)
     {
         base.OnLoaded(e);
-        var top = TopLevel.GetTopLevel((Visual)this);
+        var top = TopLevel.GetTopLevel(this);
         
         manager = new VWindowNotificationManager(top)
         {

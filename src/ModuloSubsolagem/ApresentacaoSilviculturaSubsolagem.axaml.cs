@@ -25,7 +25,7 @@ public class ApresentacaoSilviculturaSubsolagem : UserControl<ModeloApresentacao
         InitializeComponent();
         this.apresentacaoNavegacaoSubsolagem = apresentacaoNavegacaoSubsolagem;
         this.apresentacaoNavegacaoSubsolagem.ShowScreenAction += FuncaoShowScreenAction;
-        ((ModeloApresentacaoConfiguracao)this.ModeloApresentacao).MonitorInicializado += OnMonitorInicializado;
+        this.ModeloApresentacao.MonitorInicializado += OnMonitorInicializado;
     }
     
     private void OnMonitorInicializado(object? sender, EventArgs e)
@@ -44,7 +44,7 @@ public class ApresentacaoSilviculturaSubsolagem : UserControl<ModeloApresentacao
             case TelasSubsolagem.TelaApresentacaoConfiguracaoSubsolagem:
                 break;
             case TelasSubsolagem.TelaApresentacaoOpcoesControlador:
-                ((ModeloApresentacaoConfiguracaoSilvicultura)this.ModeloApresentacao).FuncaoVoltar();
+                this.ModeloApresentacao.FuncaoVoltar();
                 break;
         }
     }

@@ -50,8 +50,8 @@ namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Mo
             SelectionChangedEventArgs e
         )
         {
-            if (sender is not Solribex.Apresentacao.Avalonia.Tab.SolribexTabControl x) return;
-            switch (x.SelectedIndex)
+            if (sender is not Solribex.Apresentacao.Avalonia.Tab.SolribexTabControl solribexTabControl) return;
+            switch (solribexTabControl.SelectedIndex)
             {
                 default:
                     FuncaoShowConfiguracaoAction(TelasConfiguracaoSensorDeMuda.TelaApresentacaoConfiguracaoSensorDeMuda);

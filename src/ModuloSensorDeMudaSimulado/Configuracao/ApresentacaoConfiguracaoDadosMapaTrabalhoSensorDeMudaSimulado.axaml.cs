@@ -18,21 +18,21 @@ public partial class ApresentacaoConfiguracaoDadosMapaTrabalhoSensorDeMudaSimula
 	protected override void OnAttachedToVisualTree(VisualTreeAttachmentEventArgs e)
 	{
 		base.OnAttachedToVisualTree(e);
-		((MapaShapeSkia)MapaShapeMaquinaUiComponent).VistaAerea();
+		MapaShapeMaquinaUiComponent.VistaAerea();
 	}
 
 	private void ZoomIn_OnClick(object sender, RoutedEventArgs e)
 	{
-		((MapaShapeSkia)MapaShapeMaquinaUiComponent).ZoomIn();
+		MapaShapeMaquinaUiComponent.ZoomIn();
 	}
 
 	private void ZoomOut_OnClick(object sender, RoutedEventArgs e)
 	{
-		((MapaShapeSkia)MapaShapeMaquinaUiComponent).ZoomOut();
+		MapaShapeMaquinaUiComponent.ZoomOut();
 	}
 
 	private void VistaAerea_OnClick(object sender, RoutedEventArgs e)
 	{
-		((MapaShapeSkia)MapaShapeMaquinaUiComponent).VistaAerea();
+		MapaShapeMaquinaUiComponent.VistaAerea();
 	}
 }
