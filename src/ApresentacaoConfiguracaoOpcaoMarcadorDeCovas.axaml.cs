@@ -1,8 +1,6 @@
 using System;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;

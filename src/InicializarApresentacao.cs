@@ -1,7 +1,5 @@
-using Avalonia.Markup.Xaml;
 
 using Solribex.Apresentacao.Avalonia;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
 
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Avn.Aplicativos.Silvicultura.Aplicativo

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Globalization;
 
-using Avalonia.Controls;
 
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
 

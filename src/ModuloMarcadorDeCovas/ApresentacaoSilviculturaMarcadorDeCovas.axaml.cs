@@ -1,7 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Avalonia.Controls;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;
 

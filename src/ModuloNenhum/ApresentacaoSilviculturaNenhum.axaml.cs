@@ -1,4 +1,3 @@
-using Avalonia.Controls;
 
 using Solribex.Apresentacao.Avalonia.Preview;
 

@@ -1,7 +1,5 @@
-using Avalonia.Controls;
 using System.Diagnostics.CodeAnalysis;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Configuracao;
 

@@ -1,4 +1,3 @@
-using Avalonia.Controls;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloIrrigacaoBlocoDeValvulas.Dados;
 

@@ -1,8 +1,6 @@
-using Avalonia.Controls;
 using Avalonia.Input;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
-using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura.ModuloMarcadorDeCovas.ModuloConfiguracaoEletronica;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;
 

@@ -1,4 +1,3 @@
-using Avalonia.Markup.Xaml;
 using Avalonia.Controls;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;

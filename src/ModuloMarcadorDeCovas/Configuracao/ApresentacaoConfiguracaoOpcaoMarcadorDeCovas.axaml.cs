@@ -4,9 +4,7 @@ using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura
 using Solribex.Apresentacao.Avalonia.Preview;
 using Avalonia.Controls;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
-using Avalonia.Controls.Primitives;
 using Avalonia.Input;
-using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Solribex.Apresentacao.Avalonia.Tab;

@@ -4,7 +4,6 @@ using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using Avalonia.Input;
-using Avalonia.Media;
 using Avalonia.Threading;
 using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.PopUp;

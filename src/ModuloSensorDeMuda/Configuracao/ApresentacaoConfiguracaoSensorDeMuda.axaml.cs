@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
 using Solribex.Apresentacao.Avalonia.Preview;

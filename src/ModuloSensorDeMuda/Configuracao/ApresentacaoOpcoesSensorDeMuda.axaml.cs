@@ -2,7 +2,6 @@ using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicac
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Input;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao

@@ -18,7 +18,6 @@ using Avalonia.Styling;
 
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMuda.Configuracao {
   public partial class ApresentacaoRelatorioSensorDeMuda : UserControl<ModeloApresentacaoConfiguracaoRelatorioSensorDeMuda,Void,Void>{

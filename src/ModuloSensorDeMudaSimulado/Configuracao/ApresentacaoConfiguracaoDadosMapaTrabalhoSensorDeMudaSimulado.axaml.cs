@@ -1,8 +1,6 @@
 using Avalonia;
-using Avalonia.Controls;
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Graficos.Avalonia;
 using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 

@@ -1,5 +1,4 @@
 #pragma warning disable 105
-using System.Diagnostics.CodeAnalysis;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;

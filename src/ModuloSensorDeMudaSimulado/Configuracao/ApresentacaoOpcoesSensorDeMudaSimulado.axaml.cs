@@ -2,20 +2,15 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Avalonia.Preview.ModelView;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Avalonia.Input;
-using Avalonia.Controls.Primitives;
 
 using Solribex.Apresentacao.Avalonia.Tab;
 
 
-using System.CodeDom.Compiler;
 using Avalonia.Markup.Xaml;
 using Avalonia.Controls;
-using Avalonia.Interactivity;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
 
 namespace  Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 
