@@ -1,9 +1,6 @@
 using System;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Avalonia.Controls;
-using Avalonia.Markup.Xaml;
-using Avalonia.Media;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Apresentacao.Avalonia.Tab;

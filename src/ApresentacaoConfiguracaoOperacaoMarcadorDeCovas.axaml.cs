@@ -1,6 +1,4 @@
-using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
-using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo;

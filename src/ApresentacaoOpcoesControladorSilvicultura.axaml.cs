@@ -2,16 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using Avalonia.Controls;
-using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
-using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloBase.DispositivosAplicativo;
 using Solribex.Maquina.Cadastro.DominioCapacidade.Mensagens.ModuloSilvicultura.Aplicativos;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
-using static System.Linq.Queryable;
-using static System.String;
 using static Avalonia.Controls.NameScopeExtensions;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo;

@@ -1,5 +1,4 @@
 using System;
-using Solribex.Apresentacao.Avalonia;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.MenuInicial;
 using Solribex.Maquina.Mensagens.ModuloControlador.TiposControlador.Dados;

@@ -4,7 +4,6 @@ using System;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Notifications;
-using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.Threading;
 using Solribex.Apresentacao.Avalonia.BasicNotification;
@@ -13,8 +12,6 @@ using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloSilvicultura.
 using Solribex.Maquina.Cadastro.DominioControlador.Mensagens.ModuloSilvicultura.Sensores;
 using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens.ApontamentosAlarme;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloNenhum;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.Navegable;
-using Solribex.Maquina.Embarcado.Componentes.Mensagens.Dispositivos.State;
 
 #endregion
 

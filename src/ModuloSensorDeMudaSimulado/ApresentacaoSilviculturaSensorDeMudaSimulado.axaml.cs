@@ -1,10 +1,5 @@
 using System;
-using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado;
 using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;
 using Solribex.Maquina.Mensagens.ModuloOperacao.SessoesDoDispositivo.Dados;

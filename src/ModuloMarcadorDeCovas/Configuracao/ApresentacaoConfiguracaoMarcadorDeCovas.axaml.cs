@@ -1,5 +1,3 @@
-using Avalonia.Controls;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;

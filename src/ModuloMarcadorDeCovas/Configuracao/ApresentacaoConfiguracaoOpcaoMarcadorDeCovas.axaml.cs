@@ -1,12 +1,9 @@
 using System;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Avalonia.Controls;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Avalonia.Input;
-using Avalonia.Markup.Xaml;
-using Avalonia.Media;
 using Solribex.Apresentacao.Avalonia.Tab;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloMarcadorDeCovas.Configuracao;

@@ -1,6 +1,4 @@
 using Avalonia;
-using Avalonia.Controls.Primitives;
-using Avalonia.Markup.Xaml;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloMarcadorDeCovas.Configuracao;
 

@@ -1,12 +1,5 @@
 using System;
-using Avalonia;
-using Avalonia.Controls;
-using Avalonia.Interactivity;
-using Avalonia.Markup.Xaml;
 using Avalonia.Input;
-using Avalonia.Threading;
-using Solribex.Apresentacao.Avalonia;
-using Solribex.Apresentacao.Avalonia.PopUp;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMuda.Configuracao;
 

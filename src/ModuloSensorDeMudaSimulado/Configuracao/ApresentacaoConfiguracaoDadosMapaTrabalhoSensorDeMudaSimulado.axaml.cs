@@ -1,7 +1,6 @@
 using Avalonia;
 using Avalonia.Interactivity;
 using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao;

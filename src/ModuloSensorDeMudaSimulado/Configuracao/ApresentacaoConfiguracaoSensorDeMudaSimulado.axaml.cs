@@ -1,27 +1,3 @@
-#pragma warning disable 105
-using Avalonia;
-using Avalonia.Controls;
-using Avalonia.Controls.Primitives;
-using Avalonia.Data;
-using Avalonia.Interactivity;
-using Avalonia.Markup.Xaml;
-using Avalonia.Media;
-using Avalonia.Media.Imaging;
-using Avalonia.Threading;
-using Avalonia.Styling;
-using Solribex.Apresentacao.Avalonia.Preview;
-using Solribex.Apresentacao.Avalonia.Inputs;
-using Solribex.Apresentacao.Avalonia.Buttons;
-using Solribex.Maquina.Cadastro.DominioOperacao.Mensagens;
-using Solribex.Maquina.Cadastro.Mapas.Avalonia;
-using Solribex.Maquina.Controladores.ModeloAplicacao;
-using Solribex.Maquina.Controladores.ModeloAplicacao.Silvicultura;
-using Solribex.Maquina.Controladores.ModeloApresentacao;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
-using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
-using Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.Converters;
-
 namespace Solribex.Maquina.Controladores.Apresentacao.Silvicultura.Aplicativo.ModuloSensorDeMudaSimulado.Configuracao
 {
     /// <summary>

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics.CodeAnalysis;
-using System.Runtime.CompilerServices;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.Mensagens.DispositivosTrabalhandoPorAplicacao;
 using Avalonia.Input;
@@ -8,7 +6,6 @@ using Avalonia.Input;
 using Solribex.Apresentacao.Avalonia.Tab;
 
 
-using Avalonia.Markup.Xaml;
 using Avalonia.Controls;
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura.ModuloSensorDeMudaSimulado.Configuracao;
 
