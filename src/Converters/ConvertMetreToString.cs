@@ -17,7 +17,7 @@ public class ConvertMetreToString : IValueConverter
             return value;
         }
 
-        return $"{metre.Value}" ?? string.Empty;
+        return $"{metre.Value}";
     }
     public object? ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
     {
