@@ -1,4 +1,3 @@
-
 using Solribex.Apresentacao.Avalonia;
 
 

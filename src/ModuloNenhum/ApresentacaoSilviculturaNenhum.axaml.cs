@@ -1,4 +1,3 @@
-
 using Solribex.Apresentacao.Avalonia.Preview;
 
 using Solribex.Maquina.Controladores.ModeloApresentacao.Aplicativos.Silvicultura;
